@@ -1,0 +1,1457 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Net.NetworkInformation;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using System.Net.Sockets;
+using Microsoft.Office.Interop.Excel;
+
+
+namespace AR_Tool
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// Layout is suspended and grids and spinners begin init before any property is set, and
+        /// resumed only after all are added.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.EthInterface_CB = new System.Windows.Forms.ComboBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.Conn_BTN = new System.Windows.Forms.Button();
+            this.DisConn_BTN = new System.Windows.Forms.Button();
+            this.GetRTC_BTN = new System.Windows.Forms.Button();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.UNET_BTN = new System.Windows.Forms.Button();
+            this.RTC_BTN = new System.Windows.Forms.Button();
+            this.Usearch_BTN = new System.Windows.Forms.Button();
+            this.USearch_DGV = new System.Windows.Forms.DataGridView();
+            this.U_Name = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.U_Alias = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.U_IP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.U_Mask = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.U_GW = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.U_MAC = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.UsearchWorker = new System.ComponentModel.BackgroundWorker();
+            this.groupBox2 = new System.Windows.Forms.GroupBox();
+            this.SDCARD_PB = new System.Windows.Forms.PictureBox();
+            this.RTCBATT_PB = new System.Windows.Forms.PictureBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.RTCBATT_LB = new System.Windows.Forms.Label();
+            this.label11 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.STATUS_LB = new System.Windows.Forms.Label();
+            this.FWVER_LB = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.LFILE_BTN = new System.Windows.Forms.Button();
+            this.SDEV_BTN = new System.Windows.Forms.Button();
+            this.SFILE_BTN = new System.Windows.Forms.Button();
+            this.LDEV_BTN = new System.Windows.Forms.Button();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
+            this.SCHDEL_BTN = new System.Windows.Forms.Button();
+            this.SCHMOD_BTN = new System.Windows.Forms.Button();
+            this.SCHADD_BTN = new System.Windows.Forms.Button();
+            this.EthTrigWorker = new System.ComponentModel.BackgroundWorker();
+            this.SD_LOG_Worker = new System.ComponentModel.BackgroundWorker();
+            this.SDDEL_BTN = new System.Windows.Forms.Button();
+            this.HelptoolTip = new System.Windows.Forms.ToolTip(this.components);
+            this.AutoDelSD_BTN = new System.Windows.Forms.Button();
+            this.SDOP_BTN = new System.Windows.Forms.Button();
+            this.SDDL_BTN = new System.Windows.Forms.Button();
+            this.OverWriteSD_BTN = new System.Windows.Forms.Button();
+            this.DL_tabPg = new System.Windows.Forms.TabPage();
+            this.SDDL_LB = new System.Windows.Forms.Label();
+            this.label27 = new System.Windows.Forms.Label();
+            this.RDL_BTN = new System.Windows.Forms.Button();
+            this.SDDL_PBAR = new System.Windows.Forms.ProgressBar();
+            this.SDDL_ListView = new System.Windows.Forms.ListView();
+            this.columnHeader3 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader4 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader5 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.LOG_tabPg = new System.Windows.Forms.TabPage();
+            this.LOGUP_BTN = new System.Windows.Forms.Button();
+            this.Log_listView = new System.Windows.Forms.ListView();
+            this.columnHeader1 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.columnHeader2 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+            this.ETH_tabPg = new System.Windows.Forms.TabPage();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.ETH_TXT_CKB = new System.Windows.Forms.CheckBox();
+            this.ETH_CSV_CKB = new System.Windows.Forms.CheckBox();
+            this.ETH_XLS_CKB = new System.Windows.Forms.CheckBox();
+            this.eth_trig_wait_TB = new System.Windows.Forms.TextBox();
+            this.PerFileCnt_TB = new System.Windows.Forms.TextBox();
+            this.ETHFILENAME_4_CKB = new System.Windows.Forms.CheckBox();
+            this.ETHFILENAME_3_CKB = new System.Windows.Forms.CheckBox();
+            this.ETHFILENAME_2_CKB = new System.Windows.Forms.CheckBox();
+            this.ETHFILENAME_1_CKB = new System.Windows.Forms.CheckBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
+            this.ETHFILEDL_LB = new System.Windows.Forms.Label();
+            this.ETHFILENAME_4_LB = new System.Windows.Forms.Label();
+            this.ETHFILENAME_3_LB = new System.Windows.Forms.Label();
+            this.ETHFILENAME_2_LB = new System.Windows.Forms.Label();
+            this.ETHFILENAME_1_LB = new System.Windows.Forms.Label();
+            this.ETHFILEDL_PBAR = new System.Windows.Forms.ProgressBar();
+            this.ETHOP_BTN = new System.Windows.Forms.Button();
+            this.ETHDL_BTN = new System.Windows.Forms.Button();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.ETHSRATE_CB = new System.Windows.Forms.ComboBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.label21 = new System.Windows.Forms.Label();
+            this.ETHACQ_NUMUPDN = new System.Windows.Forms.NumericUpDown();
+            this.ETHSTOP_BTN = new System.Windows.Forms.Button();
+            this.ETHACQ_LB = new System.Windows.Forms.Label();
+            this.ETHACQ_BTN = new System.Windows.Forms.Button();
+            this.ETHACQ_PBAR = new System.Windows.Forms.ProgressBar();
+            this.SD_tabPg = new System.Windows.Forms.TabPage();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.SD_TXT_CKB = new System.Windows.Forms.CheckBox();
+            this.SD_CSV_CKB = new System.Windows.Forms.CheckBox();
+            this.SD_XLS_CKB = new System.Windows.Forms.CheckBox();
+            this.ConvFileCnt_LB = new System.Windows.Forms.Label();
+            this.SelFileCnt_LB = new System.Windows.Forms.Label();
+            this.label24 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label26 = new System.Windows.Forms.Label();
+            this.SDInfo_TreeV = new System.Windows.Forms.TreeView();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.DriveSD_CB = new System.Windows.Forms.ComboBox();
+            this.Total_LB = new System.Windows.Forms.Label();
+            this.Used_LB = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.SDSIZE_PBAR = new System.Windows.Forms.ProgressBar();
+            this.label25 = new System.Windows.Forms.Label();
+            this.label6 = new System.Windows.Forms.Label();
+            this.FormatSD_BTN = new System.Windows.Forms.Button();
+            this.DAQ_tabPg = new System.Windows.Forms.TabPage();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.groupBox5 = new System.Windows.Forms.GroupBox();
+            this.THD_CKB = new System.Windows.Forms.CheckBox();
+            this.THDSRATE_CB = new System.Windows.Forms.ComboBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.label19 = new System.Windows.Forms.Label();
+            this.label15 = new System.Windows.Forms.Label();
+            this.THD_LOW_NUMUPDN = new System.Windows.Forms.NumericUpDown();
+            this.label12 = new System.Windows.Forms.Label();
+            this.THD_UP_NUMUPDN = new System.Windows.Forms.NumericUpDown();
+            this.THDACQ_NUMUPDN = new System.Windows.Forms.NumericUpDown();
+            this.groupBox4 = new System.Windows.Forms.GroupBox();
+            this.PUSHSRATE_CB = new System.Windows.Forms.ComboBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.PUSHACQ_NUMUPDN = new System.Windows.Forms.NumericUpDown();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.SCH_CKB = new System.Windows.Forms.CheckBox();
+            this.SCHSRATE_CB = new System.Windows.Forms.ComboBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.SCHACQ_NUMUPDN = new System.Windows.Forms.NumericUpDown();
+            this.SCH_DGV = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.label3 = new System.Windows.Forms.Label();
+            this.START_DTPICK = new System.Windows.Forms.DateTimePicker();
+            this.tabControl1 = new System.Windows.Forms.TabControl();
+            this.RDLWorker = new System.ComponentModel.BackgroundWorker();
+            this.groupBox1.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.USearch_DGV)).BeginInit();
+            this.groupBox2.SuspendLayout();
+            this.DL_tabPg.SuspendLayout();
+            this.LOG_tabPg.SuspendLayout();
+            this.ETH_tabPg.SuspendLayout();
+            this.panel5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ETHACQ_NUMUPDN)).BeginInit();
+            this.panel4.SuspendLayout();
+            this.SD_tabPg.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.panel7.SuspendLayout();
+            this.DAQ_tabPg.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.groupBox5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.THD_LOW_NUMUPDN)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.THD_UP_NUMUPDN)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.THDACQ_NUMUPDN)).BeginInit();
+            this.groupBox4.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.PUSHACQ_NUMUPDN)).BeginInit();
+            this.groupBox3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.SCHACQ_NUMUPDN)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SCH_DGV)).BeginInit();
+            this.tabControl1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.SDCARD_PB)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RTCBATT_PB)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.BackColor = System.Drawing.Color.Linen;
+            this.groupBox1.Controls.Add(this.EthInterface_CB);
+            this.groupBox1.Controls.Add(this.label5);
+            this.groupBox1.Controls.Add(this.GetRTC_BTN);
+            this.groupBox1.Controls.Add(this.panel2);
+            this.groupBox1.Controls.Add(this.panel1);
+            this.groupBox1.Controls.Add(this.USearch_DGV);
+            resources.ApplyResources(this.groupBox1, "groupBox1");
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.TabStop = false;
+            // 
+            // EthInterface_CB
+            // 
+            this.EthInterface_CB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.EthInterface_CB, "EthInterface_CB");
+            this.EthInterface_CB.FormattingEnabled = true;
+            this.EthInterface_CB.Name = "EthInterface_CB";
+            // 
+            // label5
+            // 
+            resources.ApplyResources(this.label5, "label5");
+            this.label5.Name = "label5";
+            // 
+            // Conn_BTN
+            // 
+            resources.ApplyResources(this.Conn_BTN, "Conn_BTN");
+            this.Conn_BTN.Image = global::AR_Tool.Properties.Resources.connect;
+            this.Conn_BTN.Name = "Conn_BTN";
+            this.Conn_BTN.UseVisualStyleBackColor = true;
+            this.Conn_BTN.Click += new System.EventHandler(this.Conn_BTN_Click);
+            // 
+            // DisConn_BTN
+            // 
+            resources.ApplyResources(this.DisConn_BTN, "DisConn_BTN");
+            this.DisConn_BTN.Image = global::AR_Tool.Properties.Resources.disconnect;
+            this.DisConn_BTN.Name = "DisConn_BTN";
+            this.DisConn_BTN.UseVisualStyleBackColor = true;
+            this.DisConn_BTN.Click += new System.EventHandler(this.DisConn_BTN_Click);
+            // 
+            // GetRTC_BTN
+            // 
+            resources.ApplyResources(this.GetRTC_BTN, "GetRTC_BTN");
+            this.GetRTC_BTN.Name = "GetRTC_BTN";
+            this.GetRTC_BTN.UseVisualStyleBackColor = true;
+            this.GetRTC_BTN.Click += new System.EventHandler(this.GetRTC_BTN_Click);
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.PaleGreen;
+            this.panel2.Controls.Add(this.Conn_BTN);
+            this.panel2.Controls.Add(this.DisConn_BTN);
+            resources.ApplyResources(this.panel2, "panel2");
+            this.panel2.Name = "panel2";
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.MistyRose;
+            this.panel1.Controls.Add(this.UNET_BTN);
+            this.panel1.Controls.Add(this.RTC_BTN);
+            this.panel1.Controls.Add(this.Usearch_BTN);
+            resources.ApplyResources(this.panel1, "panel1");
+            this.panel1.Name = "panel1";
+            // 
+            // UNET_BTN
+            // 
+            resources.ApplyResources(this.UNET_BTN, "UNET_BTN");
+            this.UNET_BTN.Name = "UNET_BTN";
+            this.UNET_BTN.UseVisualStyleBackColor = true;
+            this.UNET_BTN.Click += new System.EventHandler(this.UNET_BTN_Click);
+            // 
+            // RTC_BTN
+            // 
+            resources.ApplyResources(this.RTC_BTN, "RTC_BTN");
+            this.RTC_BTN.Name = "RTC_BTN";
+            this.RTC_BTN.UseVisualStyleBackColor = true;
+            this.RTC_BTN.Click += new System.EventHandler(this.RTC_BTN_Click);
+            // 
+            // Usearch_BTN
+            // 
+            resources.ApplyResources(this.Usearch_BTN, "Usearch_BTN");
+            this.Usearch_BTN.Image = global::AR_Tool.Properties.Resources.search;
+            this.Usearch_BTN.Name = "Usearch_BTN";
+            this.Usearch_BTN.UseVisualStyleBackColor = true;
+            this.Usearch_BTN.Click += new System.EventHandler(this.Usearch_BTN_Click);
+            // 
+            // USearch_DGV
+            // 
+            this.USearch_DGV.AllowUserToAddRows = false;
+            this.USearch_DGV.AllowUserToDeleteRows = false;
+            this.USearch_DGV.AllowUserToResizeRows = false;
+            this.USearch_DGV.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.USearch_DGV.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.USearch_DGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.U_Name,
+            this.U_Alias,
+            this.U_IP,
+            this.U_Mask,
+            this.U_GW,
+            this.U_MAC});
+            resources.ApplyResources(this.USearch_DGV, "USearch_DGV");
+            this.USearch_DGV.MultiSelect = false;
+            this.USearch_DGV.Name = "USearch_DGV";
+            this.USearch_DGV.ReadOnly = true;
+            this.USearch_DGV.RowHeadersVisible = false;
+            this.USearch_DGV.RowTemplate.Height = 24;
+            this.USearch_DGV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.USearch_DGV.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.USearch_DGV_CellContentDoubleClick);
+            // 
+            // U_Name
+            // 
+            resources.ApplyResources(this.U_Name, "U_Name");
+            this.U_Name.Name = "U_Name";
+            this.U_Name.ReadOnly = true;
+            this.U_Name.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // U_Alias
+            // 
+            resources.ApplyResources(this.U_Alias, "U_Alias");
+            this.U_Alias.Name = "U_Alias";
+            this.U_Alias.ReadOnly = true;
+            this.U_Alias.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // U_IP
+            // 
+            resources.ApplyResources(this.U_IP, "U_IP");
+            this.U_IP.Name = "U_IP";
+            this.U_IP.ReadOnly = true;
+            this.U_IP.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // U_Mask
+            // 
+            resources.ApplyResources(this.U_Mask, "U_Mask");
+            this.U_Mask.Name = "U_Mask";
+            this.U_Mask.ReadOnly = true;
+            this.U_Mask.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // U_GW
+            // 
+            resources.ApplyResources(this.U_GW, "U_GW");
+            this.U_GW.Name = "U_GW";
+            this.U_GW.ReadOnly = true;
+            this.U_GW.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // U_MAC
+            // 
+            resources.ApplyResources(this.U_MAC, "U_MAC");
+            this.U_MAC.Name = "U_MAC";
+            this.U_MAC.ReadOnly = true;
+            this.U_MAC.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // timer1
+            // 
+            this.timer1.Enabled = true;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // UsearchWorker
+            // 
+            this.UsearchWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.UsearchWorker_DoWork);
+            // 
+            // groupBox2
+            // 
+            this.groupBox2.BackColor = System.Drawing.Color.LightBlue;
+            this.groupBox2.Controls.Add(this.SDCARD_PB);
+            this.groupBox2.Controls.Add(this.RTCBATT_PB);
+            this.groupBox2.Controls.Add(this.label22);
+            this.groupBox2.Controls.Add(this.RTCBATT_LB);
+            this.groupBox2.Controls.Add(this.label11);
+            this.groupBox2.Controls.Add(this.label2);
+            this.groupBox2.Controls.Add(this.STATUS_LB);
+            this.groupBox2.Controls.Add(this.FWVER_LB);
+            this.groupBox2.Controls.Add(this.label1);
+            resources.ApplyResources(this.groupBox2, "groupBox2");
+            this.groupBox2.Name = "groupBox2";
+            this.groupBox2.TabStop = false;
+            // 
+            // SDCARD_PB
+            // 
+            resources.ApplyResources(this.SDCARD_PB, "SDCARD_PB");
+            this.SDCARD_PB.Name = "SDCARD_PB";
+            this.SDCARD_PB.TabStop = false;
+            // 
+            // RTCBATT_PB
+            // 
+            resources.ApplyResources(this.RTCBATT_PB, "RTCBATT_PB");
+            this.RTCBATT_PB.Name = "RTCBATT_PB";
+            this.RTCBATT_PB.TabStop = false;
+            // 
+            // label22
+            // 
+            resources.ApplyResources(this.label22, "label22");
+            this.label22.Name = "label22";
+            // 
+            // RTCBATT_LB
+            // 
+            resources.ApplyResources(this.RTCBATT_LB, "RTCBATT_LB");
+            this.RTCBATT_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.RTCBATT_LB.Name = "RTCBATT_LB";
+            // 
+            // label11
+            // 
+            resources.ApplyResources(this.label11, "label11");
+            this.label11.Name = "label11";
+            // 
+            // label2
+            // 
+            resources.ApplyResources(this.label2, "label2");
+            this.label2.Name = "label2";
+            // 
+            // STATUS_LB
+            // 
+            resources.ApplyResources(this.STATUS_LB, "STATUS_LB");
+            this.STATUS_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.STATUS_LB.Name = "STATUS_LB";
+            // 
+            // FWVER_LB
+            // 
+            resources.ApplyResources(this.FWVER_LB, "FWVER_LB");
+            this.FWVER_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.FWVER_LB.Name = "FWVER_LB";
+            // 
+            // label1
+            // 
+            resources.ApplyResources(this.label1, "label1");
+            this.label1.Name = "label1";
+            // 
+            // LFILE_BTN
+            // 
+            resources.ApplyResources(this.LFILE_BTN, "LFILE_BTN");
+            this.LFILE_BTN.Image = global::AR_Tool.Properties.Resources.doc_upload;
+            this.LFILE_BTN.Name = "LFILE_BTN";
+            this.LFILE_BTN.UseVisualStyleBackColor = true;
+            this.LFILE_BTN.Click += new System.EventHandler(this.LFILE_BTN_Click);
+            // 
+            // SDEV_BTN
+            // 
+            resources.ApplyResources(this.SDEV_BTN, "SDEV_BTN");
+            this.SDEV_BTN.Image = global::AR_Tool.Properties.Resources.inbox_download;
+            this.SDEV_BTN.Name = "SDEV_BTN";
+            this.SDEV_BTN.UseVisualStyleBackColor = true;
+            this.SDEV_BTN.Click += new System.EventHandler(this.SDEV_BTN_Click);
+            // 
+            // SFILE_BTN
+            // 
+            resources.ApplyResources(this.SFILE_BTN, "SFILE_BTN");
+            this.SFILE_BTN.Image = global::AR_Tool.Properties.Resources.doc_download;
+            this.SFILE_BTN.Name = "SFILE_BTN";
+            this.SFILE_BTN.UseVisualStyleBackColor = true;
+            this.SFILE_BTN.Click += new System.EventHandler(this.SFILE_BTN_Click);
+            // 
+            // LDEV_BTN
+            // 
+            resources.ApplyResources(this.LDEV_BTN, "LDEV_BTN");
+            this.LDEV_BTN.Image = global::AR_Tool.Properties.Resources.inbox_upload;
+            this.LDEV_BTN.Name = "LDEV_BTN";
+            this.LDEV_BTN.UseVisualStyleBackColor = true;
+            this.LDEV_BTN.Click += new System.EventHandler(this.LDEV_BTN_Click);
+            // 
+            // openFileDialog1
+            // 
+            this.openFileDialog1.DefaultExt = "ini";
+            this.openFileDialog1.FileName = "openFileDialog1";
+            // 
+            // saveFileDialog1
+            // 
+            this.saveFileDialog1.DefaultExt = "ini";
+            // 
+            // timer2
+            // 
+            this.timer2.Enabled = true;
+            this.timer2.Interval = 1000;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            // 
+            // SCHDEL_BTN
+            // 
+            resources.ApplyResources(this.SCHDEL_BTN, "SCHDEL_BTN");
+            this.SCHDEL_BTN.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.SCHDEL_BTN.Image = global::AR_Tool.Properties.Resources.delete;
+            this.SCHDEL_BTN.Name = "SCHDEL_BTN";
+            this.SCHDEL_BTN.UseVisualStyleBackColor = true;
+            this.SCHDEL_BTN.Click += new System.EventHandler(this.SCHDEL_BTN_Click);
+            // 
+            // SCHMOD_BTN
+            // 
+            resources.ApplyResources(this.SCHMOD_BTN, "SCHMOD_BTN");
+            this.SCHMOD_BTN.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.SCHMOD_BTN.Image = global::AR_Tool.Properties.Resources.Modify;
+            this.SCHMOD_BTN.Name = "SCHMOD_BTN";
+            this.SCHMOD_BTN.UseVisualStyleBackColor = true;
+            this.SCHMOD_BTN.Click += new System.EventHandler(this.SCHMOD_BTN_Click);
+            // 
+            // SCHADD_BTN
+            // 
+            resources.ApplyResources(this.SCHADD_BTN, "SCHADD_BTN");
+            this.SCHADD_BTN.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.SCHADD_BTN.Image = global::AR_Tool.Properties.Resources.Add;
+            this.SCHADD_BTN.Name = "SCHADD_BTN";
+            this.SCHADD_BTN.UseVisualStyleBackColor = true;
+            this.SCHADD_BTN.Click += new System.EventHandler(this.SCHADD_BTN_Click);
+            // 
+            // EthTrigWorker
+            // 
+            this.EthTrigWorker.WorkerReportsProgress = true;
+            this.EthTrigWorker.WorkerSupportsCancellation = true;
+            this.EthTrigWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.EthTrigWorker_DoWork);
+            this.EthTrigWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.EthTrigWorker_RunWorkerCompleted);
+            // 
+            // SD_LOG_Worker
+            // 
+            this.SD_LOG_Worker.WorkerSupportsCancellation = true;
+            this.SD_LOG_Worker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.SD_LOG_Worker_DoWork);
+            // 
+            // SDDEL_BTN
+            // 
+            resources.ApplyResources(this.SDDEL_BTN, "SDDEL_BTN");
+            this.SDDEL_BTN.Image = global::AR_Tool.Properties.Resources.delete;
+            this.SDDEL_BTN.Name = "SDDEL_BTN";
+            this.SDDEL_BTN.UseVisualStyleBackColor = true;
+            this.SDDEL_BTN.Click += new System.EventHandler(this.SDDEL_BTN_Click);
+            // 
+            // AutoDelSD_BTN
+            // 
+            resources.ApplyResources(this.AutoDelSD_BTN, "AutoDelSD_BTN");
+            this.AutoDelSD_BTN.Image = global::AR_Tool.Properties.Resources.switch_off2;
+            this.AutoDelSD_BTN.Name = "AutoDelSD_BTN";
+            this.HelptoolTip.SetToolTip(this.AutoDelSD_BTN, resources.GetString("AutoDelSD_BTN.ToolTip"));
+            this.AutoDelSD_BTN.UseVisualStyleBackColor = true;
+            this.AutoDelSD_BTN.Click += new System.EventHandler(this.AutoDelSD_BTN_Click);
+            // 
+            // SDOP_BTN
+            // 
+            resources.ApplyResources(this.SDOP_BTN, "SDOP_BTN");
+            this.SDOP_BTN.Image = global::AR_Tool.Properties.Resources.folder;
+            this.SDOP_BTN.Name = "SDOP_BTN";
+            this.SDOP_BTN.UseVisualStyleBackColor = true;
+            this.SDOP_BTN.Click += new System.EventHandler(this.SDOP_BTN_Click);
+            // 
+            // SDDL_BTN
+            // 
+            resources.ApplyResources(this.SDDL_BTN, "SDDL_BTN");
+            this.SDDL_BTN.Image = global::AR_Tool.Properties.Resources.cloud_download;
+            this.SDDL_BTN.Name = "SDDL_BTN";
+            this.SDDL_BTN.UseVisualStyleBackColor = true;
+            this.SDDL_BTN.Click += new System.EventHandler(this.SDDL_BTN_Click);
+            // 
+            // OverWriteSD_BTN
+            // 
+            resources.ApplyResources(this.OverWriteSD_BTN, "OverWriteSD_BTN");
+            this.OverWriteSD_BTN.Image = global::AR_Tool.Properties.Resources.switch_off2;
+            this.OverWriteSD_BTN.Name = "OverWriteSD_BTN";
+            this.HelptoolTip.SetToolTip(this.OverWriteSD_BTN, resources.GetString("OverWriteSD_BTN.ToolTip"));
+            this.OverWriteSD_BTN.UseVisualStyleBackColor = true;
+            this.OverWriteSD_BTN.Click += new System.EventHandler(this.OverWriteSD_BTN_Click);
+            // 
+            // DL_tabPg
+            // 
+            this.DL_tabPg.BackColor = System.Drawing.SystemColors.Control;
+            this.DL_tabPg.Controls.Add(this.SDDL_LB);
+            this.DL_tabPg.Controls.Add(this.label27);
+            this.DL_tabPg.Controls.Add(this.SDDL_PBAR);
+            this.DL_tabPg.Controls.Add(this.RDL_BTN);
+            this.DL_tabPg.Controls.Add(this.SDDL_ListView);
+            resources.ApplyResources(this.DL_tabPg, "DL_tabPg");
+            this.DL_tabPg.Name = "DL_tabPg";
+            // 
+            // SDDL_LB
+            // 
+            resources.ApplyResources(this.SDDL_LB, "SDDL_LB");
+            this.SDDL_LB.BackColor = System.Drawing.Color.White;
+            this.SDDL_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.SDDL_LB.Name = "SDDL_LB";
+            // 
+            // label27
+            // 
+            resources.ApplyResources(this.label27, "label27");
+            this.label27.Name = "label27";
+            // 
+            // RDL_BTN
+            // 
+            resources.ApplyResources(this.RDL_BTN, "RDL_BTN");
+            this.RDL_BTN.Image = global::AR_Tool.Properties.Resources.cloud_download;
+            this.RDL_BTN.Name = "RDL_BTN";
+            this.RDL_BTN.UseVisualStyleBackColor = true;
+            this.RDL_BTN.Click += new System.EventHandler(this.RDL_BTN_Click);
+            // 
+            // SDDL_PBAR
+            // 
+            this.SDDL_PBAR.BackColor = System.Drawing.Color.Wheat;
+            resources.ApplyResources(this.SDDL_PBAR, "SDDL_PBAR");
+            this.SDDL_PBAR.Name = "SDDL_PBAR";
+            // 
+            // SDDL_ListView
+            // 
+            this.SDDL_ListView.BackColor = System.Drawing.SystemColors.Window;
+            this.SDDL_ListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnHeader3,
+            this.columnHeader4,
+            this.columnHeader5});
+            resources.ApplyResources(this.SDDL_ListView, "SDDL_ListView");
+            this.SDDL_ListView.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.SDDL_ListView.FullRowSelect = true;
+            this.SDDL_ListView.GridLines = true;
+            this.SDDL_ListView.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
+            this.SDDL_ListView.Name = "SDDL_ListView";
+            this.SDDL_ListView.UseCompatibleStateImageBehavior = false;
+            this.SDDL_ListView.View = System.Windows.Forms.View.Details;
+            // 
+            // columnHeader3
+            // 
+            resources.ApplyResources(this.columnHeader3, "columnHeader3");
+            // 
+            // columnHeader4
+            // 
+            resources.ApplyResources(this.columnHeader4, "columnHeader4");
+            // 
+            // columnHeader5
+            // 
+            resources.ApplyResources(this.columnHeader5, "columnHeader5");
+            // 
+            // LOG_tabPg
+            // 
+            this.LOG_tabPg.BackColor = System.Drawing.SystemColors.Control;
+            this.LOG_tabPg.Controls.Add(this.LOGUP_BTN);
+            this.LOG_tabPg.Controls.Add(this.Log_listView);
+            resources.ApplyResources(this.LOG_tabPg, "LOG_tabPg");
+            this.LOG_tabPg.Name = "LOG_tabPg";
+            // 
+            // LOGUP_BTN
+            // 
+            resources.ApplyResources(this.LOGUP_BTN, "LOGUP_BTN");
+            this.LOGUP_BTN.Image = global::AR_Tool.Properties.Resources.arrow_refresh;
+            this.LOGUP_BTN.Name = "LOGUP_BTN";
+            this.LOGUP_BTN.UseVisualStyleBackColor = true;
+            this.LOGUP_BTN.Click += new System.EventHandler(this.LOGUP_BTN_Click);
+            // 
+            // Log_listView
+            // 
+            this.Log_listView.BackColor = System.Drawing.SystemColors.Window;
+            this.Log_listView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.columnHeader1,
+            this.columnHeader2});
+            resources.ApplyResources(this.Log_listView, "Log_listView");
+            this.Log_listView.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.Log_listView.GridLines = true;
+            this.Log_listView.Name = "Log_listView";
+            this.Log_listView.UseCompatibleStateImageBehavior = false;
+            this.Log_listView.View = System.Windows.Forms.View.Details;
+            // 
+            // columnHeader1
+            // 
+            resources.ApplyResources(this.columnHeader1, "columnHeader1");
+            // 
+            // columnHeader2
+            // 
+            resources.ApplyResources(this.columnHeader2, "columnHeader2");
+            // 
+            // ETH_tabPg
+            // 
+            this.ETH_tabPg.BackColor = System.Drawing.SystemColors.Control;
+            this.ETH_tabPg.Controls.Add(this.panel5);
+            this.ETH_tabPg.Controls.Add(this.panel4);
+            resources.ApplyResources(this.ETH_tabPg, "ETH_tabPg");
+            this.ETH_tabPg.Name = "ETH_tabPg";
+            // 
+            // panel5
+            // 
+            this.panel5.BackColor = System.Drawing.Color.Honeydew;
+            this.panel5.Controls.Add(this.ETH_TXT_CKB);
+            this.panel5.Controls.Add(this.ETH_CSV_CKB);
+            this.panel5.Controls.Add(this.ETH_XLS_CKB);
+            this.panel5.Controls.Add(this.eth_trig_wait_TB);
+            this.panel5.Controls.Add(this.PerFileCnt_TB);
+            this.panel5.Controls.Add(this.ETHFILENAME_4_CKB);
+            this.panel5.Controls.Add(this.ETHFILENAME_3_CKB);
+            this.panel5.Controls.Add(this.ETHFILENAME_2_CKB);
+            this.panel5.Controls.Add(this.ETHFILENAME_1_CKB);
+            this.panel5.Controls.Add(this.label28);
+            this.panel5.Controls.Add(this.label10);
+            this.panel5.Controls.Add(this.ETHFILEDL_LB);
+            this.panel5.Controls.Add(this.ETHFILENAME_4_LB);
+            this.panel5.Controls.Add(this.ETHFILENAME_3_LB);
+            this.panel5.Controls.Add(this.ETHFILENAME_2_LB);
+            this.panel5.Controls.Add(this.ETHFILENAME_1_LB);
+            this.panel5.Controls.Add(this.ETHFILEDL_PBAR);
+            this.panel5.Controls.Add(this.ETHOP_BTN);
+            this.panel5.Controls.Add(this.ETHDL_BTN);
+            resources.ApplyResources(this.panel5, "panel5");
+            this.panel5.Name = "panel5";
+            // 
+            // ETH_TXT_CKB
+            // 
+            resources.ApplyResources(this.ETH_TXT_CKB, "ETH_TXT_CKB");
+            this.ETH_TXT_CKB.Checked = true;
+            this.ETH_TXT_CKB.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.ETH_TXT_CKB.Name = "ETH_TXT_CKB";
+            this.ETH_TXT_CKB.UseVisualStyleBackColor = true;
+            // 
+            // ETH_CSV_CKB
+            // 
+            resources.ApplyResources(this.ETH_CSV_CKB, "ETH_CSV_CKB");
+            this.ETH_CSV_CKB.Name = "ETH_CSV_CKB";
+            this.ETH_CSV_CKB.UseVisualStyleBackColor = true;
+            // 
+            // ETH_XLS_CKB
+            // 
+            resources.ApplyResources(this.ETH_XLS_CKB, "ETH_XLS_CKB");
+            this.ETH_XLS_CKB.Name = "ETH_XLS_CKB";
+            this.ETH_XLS_CKB.UseVisualStyleBackColor = true;
+            // 
+            // eth_trig_wait_TB
+            // 
+            resources.ApplyResources(this.eth_trig_wait_TB, "eth_trig_wait_TB");
+            this.eth_trig_wait_TB.Name = "eth_trig_wait_TB";
+            // 
+            // PerFileCnt_TB
+            // 
+            resources.ApplyResources(this.PerFileCnt_TB, "PerFileCnt_TB");
+            this.PerFileCnt_TB.Name = "PerFileCnt_TB";
+            // 
+            // ETHFILENAME_4_CKB
+            // 
+            resources.ApplyResources(this.ETHFILENAME_4_CKB, "ETHFILENAME_4_CKB");
+            this.ETHFILENAME_4_CKB.Name = "ETHFILENAME_4_CKB";
+            this.ETHFILENAME_4_CKB.UseVisualStyleBackColor = true;
+            this.ETHFILENAME_4_CKB.CheckedChanged += new System.EventHandler(this.ETHFILENAME_4_CKB_CheckedChanged);
+            // 
+            // ETHFILENAME_3_CKB
+            // 
+            resources.ApplyResources(this.ETHFILENAME_3_CKB, "ETHFILENAME_3_CKB");
+            this.ETHFILENAME_3_CKB.Name = "ETHFILENAME_3_CKB";
+            this.ETHFILENAME_3_CKB.UseVisualStyleBackColor = true;
+            this.ETHFILENAME_3_CKB.CheckedChanged += new System.EventHandler(this.ETHFILENAME_3_CKB_CheckedChanged);
+            // 
+            // ETHFILENAME_2_CKB
+            // 
+            resources.ApplyResources(this.ETHFILENAME_2_CKB, "ETHFILENAME_2_CKB");
+            this.ETHFILENAME_2_CKB.Name = "ETHFILENAME_2_CKB";
+            this.ETHFILENAME_2_CKB.UseVisualStyleBackColor = true;
+            this.ETHFILENAME_2_CKB.CheckedChanged += new System.EventHandler(this.ETHFILENAME_2_CKB_CheckedChanged);
+            // 
+            // ETHFILENAME_1_CKB
+            // 
+            resources.ApplyResources(this.ETHFILENAME_1_CKB, "ETHFILENAME_1_CKB");
+            this.ETHFILENAME_1_CKB.Name = "ETHFILENAME_1_CKB";
+            this.ETHFILENAME_1_CKB.UseVisualStyleBackColor = true;
+            this.ETHFILENAME_1_CKB.CheckedChanged += new System.EventHandler(this.ETHFILENAME_1_CKB_CheckedChanged);
+            // 
+            // label28
+            // 
+            resources.ApplyResources(this.label28, "label28");
+            this.label28.Name = "label28";
+            // 
+            // label10
+            // 
+            resources.ApplyResources(this.label10, "label10");
+            this.label10.Name = "label10";
+            // 
+            // ETHFILEDL_LB
+            // 
+            resources.ApplyResources(this.ETHFILEDL_LB, "ETHFILEDL_LB");
+            this.ETHFILEDL_LB.BackColor = System.Drawing.Color.White;
+            this.ETHFILEDL_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.ETHFILEDL_LB.Name = "ETHFILEDL_LB";
+            // 
+            // ETHFILENAME_4_LB
+            // 
+            resources.ApplyResources(this.ETHFILENAME_4_LB, "ETHFILENAME_4_LB");
+            this.ETHFILENAME_4_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.ETHFILENAME_4_LB.Name = "ETHFILENAME_4_LB";
+            // 
+            // ETHFILENAME_3_LB
+            // 
+            resources.ApplyResources(this.ETHFILENAME_3_LB, "ETHFILENAME_3_LB");
+            this.ETHFILENAME_3_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.ETHFILENAME_3_LB.Name = "ETHFILENAME_3_LB";
+            // 
+            // ETHFILENAME_2_LB
+            // 
+            resources.ApplyResources(this.ETHFILENAME_2_LB, "ETHFILENAME_2_LB");
+            this.ETHFILENAME_2_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.ETHFILENAME_2_LB.Name = "ETHFILENAME_2_LB";
+            // 
+            // ETHFILENAME_1_LB
+            // 
+            resources.ApplyResources(this.ETHFILENAME_1_LB, "ETHFILENAME_1_LB");
+            this.ETHFILENAME_1_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.ETHFILENAME_1_LB.Name = "ETHFILENAME_1_LB";
+            // 
+            // ETHFILEDL_PBAR
+            // 
+            this.ETHFILEDL_PBAR.BackColor = System.Drawing.Color.Wheat;
+            resources.ApplyResources(this.ETHFILEDL_PBAR, "ETHFILEDL_PBAR");
+            this.ETHFILEDL_PBAR.Name = "ETHFILEDL_PBAR";
+            // 
+            // ETHOP_BTN
+            // 
+            resources.ApplyResources(this.ETHOP_BTN, "ETHOP_BTN");
+            this.ETHOP_BTN.Image = global::AR_Tool.Properties.Resources.folder;
+            this.ETHOP_BTN.Name = "ETHOP_BTN";
+            this.ETHOP_BTN.UseVisualStyleBackColor = true;
+            this.ETHOP_BTN.Click += new System.EventHandler(this.ETHOP_BTN_Click);
+            // 
+            // ETHDL_BTN
+            // 
+            resources.ApplyResources(this.ETHDL_BTN, "ETHDL_BTN");
+            this.ETHDL_BTN.Image = global::AR_Tool.Properties.Resources.cloud_download;
+            this.ETHDL_BTN.Name = "ETHDL_BTN";
+            this.ETHDL_BTN.UseVisualStyleBackColor = true;
+            this.ETHDL_BTN.Click += new System.EventHandler(this.ETHDL_BTN_Click);
+            // 
+            // panel4
+            // 
+            this.panel4.BackColor = System.Drawing.Color.SeaShell;
+            this.panel4.Controls.Add(this.ETHSRATE_CB);
+            this.panel4.Controls.Add(this.label20);
+            this.panel4.Controls.Add(this.label21);
+            this.panel4.Controls.Add(this.ETHACQ_NUMUPDN);
+            this.panel4.Controls.Add(this.ETHSTOP_BTN);
+            this.panel4.Controls.Add(this.ETHACQ_LB);
+            this.panel4.Controls.Add(this.ETHACQ_BTN);
+            this.panel4.Controls.Add(this.ETHACQ_PBAR);
+            resources.ApplyResources(this.panel4, "panel4");
+            this.panel4.Name = "panel4";
+            // 
+            // ETHSRATE_CB
+            // 
+            this.ETHSRATE_CB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ETHSRATE_CB.FormattingEnabled = true;
+            resources.ApplyResources(this.ETHSRATE_CB, "ETHSRATE_CB");
+            this.ETHSRATE_CB.Name = "ETHSRATE_CB";
+            // 
+            // label20
+            // 
+            resources.ApplyResources(this.label20, "label20");
+            this.label20.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label20.Name = "label20";
+            // 
+            // label21
+            // 
+            resources.ApplyResources(this.label21, "label21");
+            this.label21.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label21.Name = "label21";
+            // 
+            // ETHACQ_NUMUPDN
+            // 
+            resources.ApplyResources(this.ETHACQ_NUMUPDN, "ETHACQ_NUMUPDN");
+            this.ETHACQ_NUMUPDN.Maximum = new decimal(new int[] {
+            120,
+            0,
+            0,
+            0});
+            this.ETHACQ_NUMUPDN.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.ETHACQ_NUMUPDN.Name = "ETHACQ_NUMUPDN";
+            this.ETHACQ_NUMUPDN.Value = new decimal(new int[] {
+            30,
+            0,
+            0,
+            0});
+            // 
+            // ETHSTOP_BTN
+            // 
+            resources.ApplyResources(this.ETHSTOP_BTN, "ETHSTOP_BTN");
+            this.ETHSTOP_BTN.Image = global::AR_Tool.Properties.Resources.stop;
+            this.ETHSTOP_BTN.Name = "ETHSTOP_BTN";
+            this.ETHSTOP_BTN.UseVisualStyleBackColor = true;
+            this.ETHSTOP_BTN.Click += new System.EventHandler(this.ETHSTOP_BTN_Click);
+            // 
+            // ETHACQ_LB
+            // 
+            this.ETHACQ_LB.BackColor = System.Drawing.Color.White;
+            resources.ApplyResources(this.ETHACQ_LB, "ETHACQ_LB");
+            this.ETHACQ_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.ETHACQ_LB.Name = "ETHACQ_LB";
+            // 
+            // ETHACQ_BTN
+            // 
+            resources.ApplyResources(this.ETHACQ_BTN, "ETHACQ_BTN");
+            this.ETHACQ_BTN.Image = global::AR_Tool.Properties.Resources.start;
+            this.ETHACQ_BTN.Name = "ETHACQ_BTN";
+            this.ETHACQ_BTN.UseVisualStyleBackColor = true;
+            this.ETHACQ_BTN.Click += new System.EventHandler(this.ETHACQ_BTN_Click);
+            // 
+            // ETHACQ_PBAR
+            // 
+            this.ETHACQ_PBAR.BackColor = System.Drawing.Color.Wheat;
+            resources.ApplyResources(this.ETHACQ_PBAR, "ETHACQ_PBAR");
+            this.ETHACQ_PBAR.Name = "ETHACQ_PBAR";
+            this.ETHACQ_PBAR.Step = 1;
+            // 
+            // SD_tabPg
+            // 
+            this.SD_tabPg.BackColor = System.Drawing.SystemColors.Control;
+            this.SD_tabPg.Controls.Add(this.panel6);
+            this.SD_tabPg.Controls.Add(this.panel7);
+            resources.ApplyResources(this.SD_tabPg, "SD_tabPg");
+            this.SD_tabPg.Name = "SD_tabPg";
+            // 
+            // panel6
+            // 
+            this.panel6.BackColor = System.Drawing.Color.Honeydew;
+            this.panel6.Controls.Add(this.SDDEL_BTN);
+            this.panel6.Controls.Add(this.AutoDelSD_BTN);
+            this.panel6.Controls.Add(this.SD_TXT_CKB);
+            this.panel6.Controls.Add(this.SD_CSV_CKB);
+            this.panel6.Controls.Add(this.SD_XLS_CKB);
+            this.panel6.Controls.Add(this.ConvFileCnt_LB);
+            this.panel6.Controls.Add(this.SelFileCnt_LB);
+            this.panel6.Controls.Add(this.label24);
+            this.panel6.Controls.Add(this.label23);
+            this.panel6.Controls.Add(this.label26);
+            this.panel6.Controls.Add(this.SDOP_BTN);
+            this.panel6.Controls.Add(this.SDInfo_TreeV);
+            this.panel6.Controls.Add(this.SDDL_BTN);
+            resources.ApplyResources(this.panel6, "panel6");
+            this.panel6.Name = "panel6";
+            // 
+            // SD_TXT_CKB
+            // 
+            resources.ApplyResources(this.SD_TXT_CKB, "SD_TXT_CKB");
+            this.SD_TXT_CKB.Checked = true;
+            this.SD_TXT_CKB.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.SD_TXT_CKB.Name = "SD_TXT_CKB";
+            this.SD_TXT_CKB.UseVisualStyleBackColor = true;
+            // 
+            // SD_CSV_CKB
+            // 
+            resources.ApplyResources(this.SD_CSV_CKB, "SD_CSV_CKB");
+            this.SD_CSV_CKB.Name = "SD_CSV_CKB";
+            this.SD_CSV_CKB.UseVisualStyleBackColor = true;
+            // 
+            // SD_XLS_CKB
+            // 
+            resources.ApplyResources(this.SD_XLS_CKB, "SD_XLS_CKB");
+            this.SD_XLS_CKB.Name = "SD_XLS_CKB";
+            this.SD_XLS_CKB.UseVisualStyleBackColor = true;
+            // 
+            // ConvFileCnt_LB
+            // 
+            resources.ApplyResources(this.ConvFileCnt_LB, "ConvFileCnt_LB");
+            this.ConvFileCnt_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.ConvFileCnt_LB.Name = "ConvFileCnt_LB";
+            // 
+            // SelFileCnt_LB
+            // 
+            resources.ApplyResources(this.SelFileCnt_LB, "SelFileCnt_LB");
+            this.SelFileCnt_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.SelFileCnt_LB.Name = "SelFileCnt_LB";
+            // 
+            // label24
+            // 
+            resources.ApplyResources(this.label24, "label24");
+            this.label24.Name = "label24";
+            // 
+            // label23
+            // 
+            resources.ApplyResources(this.label23, "label23");
+            this.label23.Name = "label23";
+            // 
+            // label26
+            // 
+            resources.ApplyResources(this.label26, "label26");
+            this.label26.Name = "label26";
+            // 
+            // SDInfo_TreeV
+            // 
+            this.SDInfo_TreeV.CheckBoxes = true;
+            resources.ApplyResources(this.SDInfo_TreeV, "SDInfo_TreeV");
+            this.SDInfo_TreeV.LineColor = System.Drawing.Color.RoyalBlue;
+            this.SDInfo_TreeV.Name = "SDInfo_TreeV";
+            this.SDInfo_TreeV.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.SDInfo_TreeV_AfterCheck);
+            // 
+            // panel7
+            // 
+            this.panel7.BackColor = System.Drawing.Color.SeaShell;
+            this.panel7.Controls.Add(this.OverWriteSD_BTN);
+            this.panel7.Controls.Add(this.DriveSD_CB);
+            this.panel7.Controls.Add(this.Total_LB);
+            this.panel7.Controls.Add(this.Used_LB);
+            this.panel7.Controls.Add(this.label16);
+            this.panel7.Controls.Add(this.label14);
+            this.panel7.Controls.Add(this.label18);
+            this.panel7.Controls.Add(this.SDSIZE_PBAR);
+            this.panel7.Controls.Add(this.label25);
+            this.panel7.Controls.Add(this.label6);
+            this.panel7.Controls.Add(this.FormatSD_BTN);
+            resources.ApplyResources(this.panel7, "panel7");
+            this.panel7.Name = "panel7";
+            // 
+            // DriveSD_CB
+            // 
+            this.DriveSD_CB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.DriveSD_CB.FormattingEnabled = true;
+            resources.ApplyResources(this.DriveSD_CB, "DriveSD_CB");
+            this.DriveSD_CB.Name = "DriveSD_CB";
+            this.DriveSD_CB.SelectedIndexChanged += new System.EventHandler(this.DriveSD_CB_SelectedIndexChanged);
+            // 
+            // Total_LB
+            // 
+            resources.ApplyResources(this.Total_LB, "Total_LB");
+            this.Total_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.Total_LB.Name = "Total_LB";
+            // 
+            // Used_LB
+            // 
+            resources.ApplyResources(this.Used_LB, "Used_LB");
+            this.Used_LB.ForeColor = System.Drawing.SystemColors.HotTrack;
+            this.Used_LB.Name = "Used_LB";
+            // 
+            // label16
+            // 
+            resources.ApplyResources(this.label16, "label16");
+            this.label16.Name = "label16";
+            // 
+            // label14
+            // 
+            resources.ApplyResources(this.label14, "label14");
+            this.label14.Name = "label14";
+            // 
+            // label18
+            // 
+            resources.ApplyResources(this.label18, "label18");
+            this.label18.Name = "label18";
+            // 
+            // SDSIZE_PBAR
+            // 
+            this.SDSIZE_PBAR.BackColor = System.Drawing.Color.Wheat;
+            resources.ApplyResources(this.SDSIZE_PBAR, "SDSIZE_PBAR");
+            this.SDSIZE_PBAR.Name = "SDSIZE_PBAR";
+            // 
+            // label25
+            // 
+            resources.ApplyResources(this.label25, "label25");
+            this.label25.Name = "label25";
+            // 
+            // label6
+            // 
+            resources.ApplyResources(this.label6, "label6");
+            this.label6.Name = "label6";
+            // 
+            // FormatSD_BTN
+            // 
+            resources.ApplyResources(this.FormatSD_BTN, "FormatSD_BTN");
+            this.FormatSD_BTN.Name = "FormatSD_BTN";
+            this.FormatSD_BTN.UseVisualStyleBackColor = true;
+            this.FormatSD_BTN.Click += new System.EventHandler(this.FormatSD_BTN_Click);
+            // 
+            // DAQ_tabPg
+            // 
+            this.DAQ_tabPg.BackColor = System.Drawing.SystemColors.Control;
+            this.DAQ_tabPg.Controls.Add(this.panel3);
+            this.DAQ_tabPg.Controls.Add(this.groupBox5);
+            this.DAQ_tabPg.Controls.Add(this.groupBox4);
+            this.DAQ_tabPg.Controls.Add(this.groupBox3);
+            resources.ApplyResources(this.DAQ_tabPg, "DAQ_tabPg");
+            this.DAQ_tabPg.Name = "DAQ_tabPg";
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(192)))));
+            this.panel3.Controls.Add(this.LFILE_BTN);
+            this.panel3.Controls.Add(this.SDEV_BTN);
+            this.panel3.Controls.Add(this.SFILE_BTN);
+            this.panel3.Controls.Add(this.LDEV_BTN);
+            resources.ApplyResources(this.panel3, "panel3");
+            this.panel3.Name = "panel3";
+            // 
+            // groupBox5
+            // 
+            this.groupBox5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
+            this.groupBox5.Controls.Add(this.THD_CKB);
+            this.groupBox5.Controls.Add(this.THDSRATE_CB);
+            this.groupBox5.Controls.Add(this.label9);
+            this.groupBox5.Controls.Add(this.label19);
+            this.groupBox5.Controls.Add(this.label15);
+            this.groupBox5.Controls.Add(this.THD_LOW_NUMUPDN);
+            this.groupBox5.Controls.Add(this.label12);
+            this.groupBox5.Controls.Add(this.THD_UP_NUMUPDN);
+            this.groupBox5.Controls.Add(this.THDACQ_NUMUPDN);
+            resources.ApplyResources(this.groupBox5, "groupBox5");
+            this.groupBox5.ForeColor = System.Drawing.SystemColors.Highlight;
+            this.groupBox5.Name = "groupBox5";
+            this.groupBox5.TabStop = false;
+            // 
+            // THD_CKB
+            // 
+            resources.ApplyResources(this.THD_CKB, "THD_CKB");
+            this.THD_CKB.Name = "THD_CKB";
+            this.THD_CKB.UseVisualStyleBackColor = true;
+            this.THD_CKB.CheckedChanged += new System.EventHandler(this.THD_CKB_CheckedChanged);
+            // 
+            // THDSRATE_CB
+            // 
+            this.THDSRATE_CB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.THDSRATE_CB.FormattingEnabled = true;
+            resources.ApplyResources(this.THDSRATE_CB, "THDSRATE_CB");
+            this.THDSRATE_CB.Name = "THDSRATE_CB";
+            // 
+            // label9
+            // 
+            resources.ApplyResources(this.label9, "label9");
+            this.label9.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label9.Name = "label9";
+            // 
+            // label19
+            // 
+            resources.ApplyResources(this.label19, "label19");
+            this.label19.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label19.Name = "label19";
+            // 
+            // label15
+            // 
+            resources.ApplyResources(this.label15, "label15");
+            this.label15.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label15.Name = "label15";
+            // 
+            // THD_LOW_NUMUPDN
+            // 
+            resources.ApplyResources(this.THD_LOW_NUMUPDN, "THD_LOW_NUMUPDN");
+            this.THD_LOW_NUMUPDN.Increment = new decimal(new int[] {
+            100,
+            0,
+            0,
+            0});
+            this.THD_LOW_NUMUPDN.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.THD_LOW_NUMUPDN.Minimum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            -2147483648});
+            this.THD_LOW_NUMUPDN.Name = "THD_LOW_NUMUPDN";
+            this.THD_LOW_NUMUPDN.Value = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            -2147483648});
+            this.THD_LOW_NUMUPDN.ValueChanged += new System.EventHandler(this.THD_LOW_NUMUPDN_ValueChanged);
+            this.THD_LOW_NUMUPDN.Enter += new System.EventHandler(this.THD_LOW_NUMUPDN_Enter);
+            // 
+            // label12
+            // 
+            resources.ApplyResources(this.label12, "label12");
+            this.label12.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label12.Name = "label12";
+            // 
+            // THD_UP_NUMUPDN
+            // 
+            resources.ApplyResources(this.THD_UP_NUMUPDN, "THD_UP_NUMUPDN");
+            this.THD_UP_NUMUPDN.Increment = new decimal(new int[] {
+            100,
+            0,
+            0,
+            0});
+            this.THD_UP_NUMUPDN.Maximum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.THD_UP_NUMUPDN.Minimum = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            -2147483648});
+            this.THD_UP_NUMUPDN.Name = "THD_UP_NUMUPDN";
+            this.THD_UP_NUMUPDN.Value = new decimal(new int[] {
+            10000,
+            0,
+            0,
+            0});
+            this.THD_UP_NUMUPDN.ValueChanged += new System.EventHandler(this.THD_UP_NUMUPDN_ValueChanged);
+            this.THD_UP_NUMUPDN.Enter += new System.EventHandler(this.THD_UP_NUMUPDN_Enter);
+            // 
+            // THDACQ_NUMUPDN
+            // 
+            resources.ApplyResources(this.THDACQ_NUMUPDN, "THDACQ_NUMUPDN");
+            this.THDACQ_NUMUPDN.Maximum = new decimal(new int[] {
+            120,
+            0,
+            0,
+            0});
+            this.THDACQ_NUMUPDN.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.THDACQ_NUMUPDN.Name = "THDACQ_NUMUPDN";
+            this.THDACQ_NUMUPDN.Value = new decimal(new int[] {
+            30,
+            0,
+            0,
+            0});
+            this.THDACQ_NUMUPDN.Enter += new System.EventHandler(this.THDACQ_NUMUPDN_Enter);
+            this.THDACQ_NUMUPDN.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PUSHACQ_NUMUPDN_KeyPress);
+            // 
+            // groupBox4
+            // 
+            this.groupBox4.BackColor = System.Drawing.Color.Honeydew;
+            this.groupBox4.Controls.Add(this.PUSHSRATE_CB);
+            this.groupBox4.Controls.Add(this.label13);
+            this.groupBox4.Controls.Add(this.label4);
+            this.groupBox4.Controls.Add(this.PUSHACQ_NUMUPDN);
+            resources.ApplyResources(this.groupBox4, "groupBox4");
+            this.groupBox4.ForeColor = System.Drawing.SystemColors.Highlight;
+            this.groupBox4.Name = "groupBox4";
+            this.groupBox4.TabStop = false;
+            // 
+            // PUSHSRATE_CB
+            // 
+            this.PUSHSRATE_CB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.PUSHSRATE_CB.FormattingEnabled = true;
+            resources.ApplyResources(this.PUSHSRATE_CB, "PUSHSRATE_CB");
+            this.PUSHSRATE_CB.Name = "PUSHSRATE_CB";
+            // 
+            // label13
+            // 
+            resources.ApplyResources(this.label13, "label13");
+            this.label13.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label13.Name = "label13";
+            // 
+            // label4
+            // 
+            resources.ApplyResources(this.label4, "label4");
+            this.label4.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label4.Name = "label4";
+            // 
+            // PUSHACQ_NUMUPDN
+            // 
+            resources.ApplyResources(this.PUSHACQ_NUMUPDN, "PUSHACQ_NUMUPDN");
+            this.PUSHACQ_NUMUPDN.Maximum = new decimal(new int[] {
+            120,
+            0,
+            0,
+            0});
+            this.PUSHACQ_NUMUPDN.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.PUSHACQ_NUMUPDN.Name = "PUSHACQ_NUMUPDN";
+            this.PUSHACQ_NUMUPDN.Value = new decimal(new int[] {
+            30,
+            0,
+            0,
+            0});
+            this.PUSHACQ_NUMUPDN.Enter += new System.EventHandler(this.PUSHACQ_NUMUPDN_Enter);
+            this.PUSHACQ_NUMUPDN.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PUSHACQ_NUMUPDN_KeyPress);
+            // 
+            // groupBox3
+            // 
+            this.groupBox3.BackColor = System.Drawing.Color.SeaShell;
+            this.groupBox3.Controls.Add(this.SCH_CKB);
+            this.groupBox3.Controls.Add(this.SCHSRATE_CB);
+            this.groupBox3.Controls.Add(this.label17);
+            this.groupBox3.Controls.Add(this.label7);
+            this.groupBox3.Controls.Add(this.label8);
+            this.groupBox3.Controls.Add(this.SCHACQ_NUMUPDN);
+            this.groupBox3.Controls.Add(this.SCHDEL_BTN);
+            this.groupBox3.Controls.Add(this.SCHMOD_BTN);
+            this.groupBox3.Controls.Add(this.SCHADD_BTN);
+            this.groupBox3.Controls.Add(this.SCH_DGV);
+            this.groupBox3.Controls.Add(this.label3);
+            this.groupBox3.Controls.Add(this.START_DTPICK);
+            resources.ApplyResources(this.groupBox3, "groupBox3");
+            this.groupBox3.ForeColor = System.Drawing.SystemColors.Highlight;
+            this.groupBox3.Name = "groupBox3";
+            this.groupBox3.TabStop = false;
+            // 
+            // SCH_CKB
+            // 
+            resources.ApplyResources(this.SCH_CKB, "SCH_CKB");
+            this.SCH_CKB.Name = "SCH_CKB";
+            this.SCH_CKB.UseVisualStyleBackColor = true;
+            this.SCH_CKB.CheckedChanged += new System.EventHandler(this.SCH_CKB_CheckedChanged);
+            // 
+            // SCHSRATE_CB
+            // 
+            this.SCHSRATE_CB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            resources.ApplyResources(this.SCHSRATE_CB, "SCHSRATE_CB");
+            this.SCHSRATE_CB.FormattingEnabled = true;
+            this.SCHSRATE_CB.Name = "SCHSRATE_CB";
+            // 
+            // label17
+            // 
+            resources.ApplyResources(this.label17, "label17");
+            this.label17.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label17.Name = "label17";
+            // 
+            // label7
+            // 
+            resources.ApplyResources(this.label7, "label7");
+            this.label7.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label7.Name = "label7";
+            // 
+            // label8
+            // 
+            resources.ApplyResources(this.label8, "label8");
+            this.label8.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label8.Name = "label8";
+            // 
+            // SCHACQ_NUMUPDN
+            // 
+            resources.ApplyResources(this.SCHACQ_NUMUPDN, "SCHACQ_NUMUPDN");
+            this.SCHACQ_NUMUPDN.Maximum = new decimal(new int[] {
+            120,
+            0,
+            0,
+            0});
+            this.SCHACQ_NUMUPDN.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.SCHACQ_NUMUPDN.Name = "SCHACQ_NUMUPDN";
+            this.SCHACQ_NUMUPDN.Value = new decimal(new int[] {
+            30,
+            0,
+            0,
+            0});
+            this.SCHACQ_NUMUPDN.Enter += new System.EventHandler(this.SCHACQ_NUMUPDN_Enter);
+            this.SCHACQ_NUMUPDN.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.SCHACQ_NUMUPDN_KeyPress);
+            // 
+            // SCH_DGV
+            // 
+            this.SCH_DGV.AllowUserToAddRows = false;
+            this.SCH_DGV.AllowUserToDeleteRows = false;
+            this.SCH_DGV.AllowUserToResizeRows = false;
+            this.SCH_DGV.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.SCH_DGV.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.SCH_DGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn1,
+            this.dataGridViewTextBoxColumn2,
+            this.dataGridViewTextBoxColumn3});
+            resources.ApplyResources(this.SCH_DGV, "SCH_DGV");
+            this.SCH_DGV.MultiSelect = false;
+            this.SCH_DGV.Name = "SCH_DGV";
+            this.SCH_DGV.ReadOnly = true;
+            this.SCH_DGV.RowTemplate.Height = 24;
+            this.SCH_DGV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.SCH_DGV.CurrentCellChanged += new System.EventHandler(this.SCH_DGV_CurrentCellChanged);
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            resources.ApplyResources(this.dataGridViewTextBoxColumn1, "dataGridViewTextBoxColumn1");
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.ReadOnly = true;
+            this.dataGridViewTextBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn2
+            // 
+            resources.ApplyResources(this.dataGridViewTextBoxColumn2, "dataGridViewTextBoxColumn2");
+            this.dataGridViewTextBoxColumn2.Name = "dataGridViewTextBoxColumn2";
+            this.dataGridViewTextBoxColumn2.ReadOnly = true;
+            this.dataGridViewTextBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // dataGridViewTextBoxColumn3
+            // 
+            resources.ApplyResources(this.dataGridViewTextBoxColumn3, "dataGridViewTextBoxColumn3");
+            this.dataGridViewTextBoxColumn3.Name = "dataGridViewTextBoxColumn3";
+            this.dataGridViewTextBoxColumn3.ReadOnly = true;
+            this.dataGridViewTextBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            // 
+            // label3
+            // 
+            resources.ApplyResources(this.label3, "label3");
+            this.label3.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.label3.Name = "label3";
+            // 
+            // START_DTPICK
+            // 
+            resources.ApplyResources(this.START_DTPICK, "START_DTPICK");
+            this.START_DTPICK.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.START_DTPICK.Name = "START_DTPICK";
+            this.START_DTPICK.ShowUpDown = true;
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.DAQ_tabPg);
+            this.tabControl1.Controls.Add(this.SD_tabPg);
+            this.tabControl1.Controls.Add(this.DL_tabPg);
+            this.tabControl1.Controls.Add(this.ETH_tabPg);
+            this.tabControl1.Controls.Add(this.LOG_tabPg);
+            resources.ApplyResources(this.tabControl1, "tabControl1");
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // RDLWorker
+            // 
+            this.RDLWorker.WorkerReportsProgress = true;
+            this.RDLWorker.WorkerSupportsCancellation = true;
+            this.RDLWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.RDLWorker_DoWork);
+            this.RDLWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.RDLWorker_RunWorkerCompleted);
+            // 
+            // Form1
+            // 
+            this.AcceptButton = this.Usearch_BTN;
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.groupBox2);
+            this.Controls.Add(this.groupBox1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.Name = "Form1";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            this.panel2.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.USearch_DGV)).EndInit();
+            this.groupBox2.ResumeLayout(false);
+            this.groupBox2.PerformLayout();
+            this.DL_tabPg.ResumeLayout(false);
+            this.DL_tabPg.PerformLayout();
+            this.LOG_tabPg.ResumeLayout(false);
+            this.ETH_tabPg.ResumeLayout(false);
+            this.panel5.ResumeLayout(false);
+            this.panel5.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ETHACQ_NUMUPDN)).EndInit();
+            this.panel4.ResumeLayout(false);
+            this.panel4.PerformLayout();
+            this.SD_tabPg.ResumeLayout(false);
+            this.panel6.ResumeLayout(false);
+            this.panel6.PerformLayout();
+            this.panel7.ResumeLayout(false);
+            this.panel7.PerformLayout();
+            this.DAQ_tabPg.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.groupBox5.ResumeLayout(false);
+            this.groupBox5.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.THD_LOW_NUMUPDN)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.THD_UP_NUMUPDN)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.THDACQ_NUMUPDN)).EndInit();
+            this.groupBox4.ResumeLayout(false);
+            this.groupBox4.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.PUSHACQ_NUMUPDN)).EndInit();
+            this.groupBox3.ResumeLayout(false);
+            this.groupBox3.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.SCHACQ_NUMUPDN)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SCH_DGV)).EndInit();
+            this.tabControl1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.SDCARD_PB)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.RTCBATT_PB)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+    }
+}
