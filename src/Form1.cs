@@ -8,6 +8,9 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Net.Sockets;
+using System.Net;
+using System.IO;
+using System.Globalization;
 using Microsoft.Office.Interop.Excel;
 
 
@@ -15,6 +18,622 @@ namespace AR_Tool
 {
     public partial class Form1 : Form
     {
+        #region---Global
+        private bool IsModuleConnOK = false;   //TCP connection to the module is open
+        private bool ChecDevConn = false;      //timer2 checks the connection every seventh second
+        private int timer2_1s = 0;
+        private int ConnErrCnt = 0;
+        private double g_percent = 0;          //Remote Trigger download progress, 100 = done
+        private int g_datalen = 1024;          //data bytes per UDP chunk
+        private int g_indexlen = 4;            //chunk index bytes before the data
+        private ushort g_PerFileCnt = 50;      //chunks per part (PerFileCnt_TB)
+        private bool IsEthTrig = false;        //remote-trigger recording running
+        private bool GetSysLogOK = false;
+        private Socket tcpsock;
+        private Socket EthTrig_uClient;
+        #endregion
+
+        public Form1()
+        {
+            InitializeComponent();
+
+            string[] srate = { "100", "200", "500", "1000", "2000" };
+            foreach (ComboBox cb in new ComboBox[] { SCHSRATE_CB, PUSHSRATE_CB, THDSRATE_CB, ETHSRATE_CB })
+            {
+                cb.Items.AddRange(srate);
+                cb.SelectedIndex = 3; //1000 Hz
+            }
+
+            //Interfaces with an IPv4 address: "name address/mask"
+            foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
+                foreach (UnicastIPAddressInformation ua in ni.GetIPProperties().UnicastAddresses)
+                    if (ua.Address.AddressFamily == AddressFamily.InterNetwork)
+                        EthInterface_CB.Items.Add(ni.Name + " " + ua.Address + "/" + ua.IPv4Mask);
+            Set_Conn_UI(false);
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            foreach (Socket s in new Socket[] { tcpsock, RDL.uClient, EthTrig_uClient })
+                if (s != null)
+                    s.Close();
+            IsModuleConnOK = false;
+        }
+
+        #region---Module Command
+        /// <summary>
+        /// Sends one command ([0-1] cmd, [2-3] param, [4-5] data length, data) and receives the
+        /// module's reply into recv (grown when the reply is longer). False when not connected, on
+        /// a socket error or after 3 s without a reply; showerr then shows a message box.
+        /// </summary>
+        private bool cmd_send_recv(bool showerr, ushort cmd, ushort param, byte[] data, int len, ref byte[] recv, ref int recvlen)
+        {
+            recvlen = 0;
+            Socket sock = tcpsock;
+            try
+            {
+                if (sock == null || !sock.Connected)
+                    throw new SocketException((int)SocketError.NotConnected);
+                byte[] sbuf = new byte[6 + len];
+                sbuf[0] = (byte)(cmd >> 8);
+                sbuf[1] = (byte)(cmd & 0xFF);
+                sbuf[2] = (byte)(param >> 8);
+                sbuf[3] = (byte)(param & 0xFF);
+                sbuf[4] = (byte)(len >> 8);
+                sbuf[5] = (byte)(len & 0xFF);
+                if (len > 0)
+                    Array.Copy(data, 0, sbuf, 6, len);
+                lock (sock)
+                {
+                    sock.ReceiveTimeout = 3000;
+                    sock.Send(sbuf);
+                    MemoryStream reply = new MemoryStream();
+                    byte[] rbuf = new byte[8192];
+                    int n = sock.Receive(rbuf);
+                    //the reply is one write; read on while more of it is on its way
+                    while (n > 0)
+                    {
+                        reply.Write(rbuf, 0, n);
+                        if (!sock.Poll(50000, SelectMode.SelectRead) || sock.Available == 0)
+                            break;
+                        n = sock.Receive(rbuf);
+                    }
+                    if (reply.Length > recv.Length)
+                        recv = new byte[reply.Length];
+                    Array.Copy(reply.ToArray(), recv, (int)reply.Length);
+                    recvlen = (int)reply.Length;
+                }
+                if (recvlen == 0)
+                    throw new SocketException((int)SocketError.ConnectionReset);
+                return true;
+            }
+            catch (Exception)
+            {
+                if (showerr)
+                    MessageBox.Show("Module does not answer !!", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Opens the TCP connection to the module of USearch_DGV's row (its IP, port 54321).
+        /// </summary>
+        private bool ConnectModule(int row, bool showmsg)
+        {
+            try
+            {
+                if (tcpsock != null)
+                    tcpsock.Close();
+                tcpsock = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                IAsyncResult ar = tcpsock.BeginConnect(IPAddress.Parse(USearch_DGV.Rows[row].Cells["U_IP"].Value.ToString()), 54321, null, null);
+                if (!ar.AsyncWaitHandle.WaitOne(3000))
+                    throw new SocketException((int)SocketError.TimedOut);
+                tcpsock.EndConnect(ar);
+                IsModuleConnOK = true;
+            }
+            catch (Exception ex)
+            {
+                if (tcpsock != null)
+                    tcpsock.Close();
+                IsModuleConnOK = false;
+                if (showmsg)
+                    MessageBox.Show("Can not connect to the module !!\r\n" + ex.Message, "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            return IsModuleConnOK;
+        }
+
+        /// <summary>
+        /// Reads the status (0xA001 "fw,status,battery,sd") into groupBox2; false when no answer.
+        /// </summary>
+        private bool Get_DevStatus()
+        {
+            byte[] recv = new byte[64];
+            int len = 0;
+            if (cmd_send_recv(false, 0xA001, 0, null, 0, ref recv, ref len) == false)
+                return false;
+            string[] status = Encoding.ASCII.GetString(recv, 0, len).Split(',');
+            if (status.Length < 4)
+                return false;
+            double batt = 0;
+            double.TryParse(status[2], NumberStyles.Float, CultureInfo.InvariantCulture, out batt);
+            FWVER_LB.Text = status[0];
+            STATUS_LB.Text = status[1];
+            RTCBATT_LB.Text = status[2] + " V";
+            RTCBATT_PB.BackColor = batt >= 2.5 ? Color.Lime : Color.Red;
+            SDCARD_PB.BackColor = status[3].Trim() == "1" ? Color.Lime : Color.Red;
+            return true;
+        }
+
+        /// <summary>
+        /// 0 stops timer2's connection check (a long command runs), 1 starts it again.
+        /// </summary>
+        private void CheckConn(int on)
+        {
+            timer2_1s = 0;
+            ChecDevConn = (on == 1);
+        }
+
+        /// <summary>
+        /// 0xA007: 1 = data transfer, 0 = commands.
+        /// </summary>
+        private bool Switch_LWIP_HANDLER(int mode)
+        {
+            byte[] recv = new byte[32];
+            int len = 0;
+            return cmd_send_recv(false, 0xA007, (ushort)mode, null, 0, ref recv, ref len);
+        }
+        #endregion
+
+        #region---Conversion
+        /// <summary>
+        /// Converts an AR data file (16-byte header, then rows of big-endian 16-bit X, Y, Z in mg)
+        /// into AR-DATA\name.txt/.csv/.xls, one for each checked format: the Remote Trigger tab's
+        /// boxes while EthTrigWorker runs, the SD tab's otherwise. A file shorter than the header
+        /// is skipped.
+        /// </summary>
+        private void ConverAR2Docu(string file)
+        {
+            byte[] data = File.ReadAllBytes(file);
+            if (data.Length < 16)
+                return;
+            int rate = (data[0] << 8) | data[1];
+            int chcnt = (data[2] << 8) | data[3];
+            DateTime start = new DateTime(2000 + data[4], data[5], data[6], data[7], data[8], data[9]);
+            int rows = (data.Length - 16) / (chcnt * 2);
+
+            bool eth = EthTrigWorker.IsBusy;
+            string docu_path = System.Windows.Forms.Application.StartupPath + "\\AR-DATA";
+            if (!Directory.Exists(docu_path))
+                Directory.CreateDirectory(docu_path);
+            string name = file.Substring(file.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
+            if (name.LastIndexOf('.') > 0)
+                name = name.Substring(0, name.LastIndexOf('.'));
+            string docu = docu_path + "\\" + name;
+
+            //cells: header line, column line, one line a sample
+            string[][] cells = new string[rows + 2][];
+            cells[0] = new string[] { "Start", start.ToString("yyyy/MM/dd HH:mm:ss"), "Rate", rate.ToString() };
+            cells[1] = new string[] { "Time(s)", "X", "Y", "Z" };
+            for (int r = 0; r < rows; r++)
+            {
+                cells[r + 2] = new string[chcnt + 1];
+                cells[r + 2][0] = ((double)r / rate).ToString(CultureInfo.InvariantCulture);
+                for (int c = 0; c < chcnt; c++)
+                {
+                    int idx = 16 + (r * chcnt + c) * 2;
+                    cells[r + 2][c + 1] = ((short)((data[idx] << 8) | data[idx + 1])).ToString();
+                }
+            }
+
+            if (eth ? ETH_TXT_CKB.Checked : SD_TXT_CKB.Checked)
+                WriteDocu(docu + ".txt", cells, "\t");
+            if (eth ? ETH_CSV_CKB.Checked : SD_CSV_CKB.Checked)
+                WriteDocu(docu + ".csv", cells, ",");
+            if (eth ? ETH_XLS_CKB.Checked : SD_XLS_CKB.Checked)
+            {
+                Microsoft.Office.Interop.Excel.Application excel = new Microsoft.Office.Interop.Excel.Application();
+                Workbook book = excel.Workbooks.Add();
+                Worksheet sheet = (Worksheet)book.ActiveSheet;
+                for (int r = 0; r < cells.Length; r++)
+                    for (int c = 0; c < cells[r].Length; c++)
+                        sheet.Cells[r + 1, c + 1] = cells[r][c];
+                book.SaveAs(docu + ".xls");
+                book.Close();
+                excel.Quit();
+            }
+            SD.ConvCnt++;
+        }
+
+        private void WriteDocu(string filename, string[][] cells, string separator)
+        {
+            using (StreamWriter sw = new StreamWriter(filename, false))
+                foreach (string[] line in cells)
+                    sw.WriteLine(string.Join(separator, line));
+        }
+        #endregion
+
+        #region---Search
+        private List<UsearchModule> g_Modules = new List<UsearchModule>(); //modules shown in USearch_DGV, one a row
+        private volatile bool g_SearchDone = false;
+
+        private void Usearch_BTN_Click(object sender, EventArgs e)
+        {
+            if (EthInterface_CB.SelectedIndex < 0)
+            {
+                MessageBox.Show("Please select a network interface !!", "Search", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (UsearchWorker.IsBusy)
+                return;
+            this.Cursor = Cursors.WaitCursor;
+            Usearch_BTN.Enabled = false;
+            UsearchWorker.RunWorkerAsync(EthInterface_CB.Text);
+        }
+
+        /// <summary>
+        /// Broadcasts the search request on the interface's directed broadcast address (port 54320)
+        /// and collects the module records that arrive within a second; timer1 shows them.
+        /// </summary>
+        private void UsearchWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            List<UsearchModule> found = new List<UsearchModule>();
+            try
+            {
+                string[] ifaddr = e.Argument.ToString().Split(' ')[1].Split('/');
+                byte[] ip = IPAddress.Parse(ifaddr[0]).GetAddressBytes();
+                byte[] mask = IPAddress.Parse(ifaddr[1]).GetAddressBytes();
+                byte[] bcast = new byte[4];
+                for (int i = 0; i < 4; i++)
+                    bcast[i] = (byte)(ip[i] | ~mask[i]);
+                using (Socket usock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                {
+                    usock.EnableBroadcast = true;
+                    usock.Bind(new IPEndPoint(new IPAddress(ip), 0));
+                    usock.ReceiveTimeout = 200;
+                    usock.SendTo(new byte[] { 0x01 }, new IPEndPoint(new IPAddress(bcast), 54320));
+                    byte[] rbuf = new byte[256];
+                    EndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                    DateTime end = DateTime.Now.AddSeconds(1);
+                    while (DateTime.Now < end)
+                    {
+                        try
+                        {
+                            if (usock.ReceiveFrom(rbuf, ref from) >= 55 && rbuf[0] == 0x81)
+                                found.Add(ToModule(rbuf));
+                        }
+                        catch (SocketException) { }
+                    }
+                }
+            }
+            catch (Exception) { }
+            g_Modules = found;
+            g_SearchDone = true;
+        }
+
+        /// <summary>
+        /// A module record: [1-16] name, [17-36] alias, [37-40] IP, [41-44] mask, [45-48] gateway,
+        /// [49-54] MAC.
+        /// </summary>
+        private UsearchModule ToModule(byte[] rec)
+        {
+            UsearchModule m = new UsearchModule();
+            m.Name = Encoding.ASCII.GetString(rec, 1, 16).TrimEnd('\0');
+            m.Alias = Encoding.ASCII.GetString(rec, 17, 20).TrimEnd('\0');
+            Array.Copy(rec, 37, m.ipaddr, 0, 4);
+            Array.Copy(rec, 41, m.mask, 0, 4);
+            Array.Copy(rec, 45, m.gateway, 0, 4);
+            m.str_ipaddr = string.Join(".", m.ipaddr);
+            m.str_mask = string.Join(".", m.mask);
+            m.str_gateway = string.Join(".", m.gateway);
+            m.str_macaddr = BitConverter.ToString(rec, 49, 6).Replace('-', ':');
+            return m;
+        }
+
+        private void Show_Module(int row, UsearchModule m)
+        {
+            USearch_DGV.Rows[row].SetValues(m.Name, m.Alias, m.str_ipaddr, m.str_mask, m.str_gateway, m.str_macaddr);
+        }
+
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (g_SearchDone)
+            {
+                g_SearchDone = false;
+                USearch_DGV.Rows.Clear();
+                for (int i = 0; i < g_Modules.Count; i++)
+                    Show_Module(USearch_DGV.Rows.Add(), g_Modules[i]);
+                this.Cursor = Cursors.Default;
+                Usearch_BTN.Enabled = true;
+                if (g_Modules.Count == 0)
+                    MessageBox.Show("No module found !!", "Search", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+        #endregion
+
+        #region---Connection
+        private void Conn_BTN_Click(object sender, EventArgs e)
+        {
+            if (USearch_DGV.CurrentRow == null)
+            {
+                MessageBox.Show("Please select a module !!", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            //a click shows why a connection fails; timer2's reconnect stays quiet
+            if (ConnectModule(USearch_DGV.CurrentRow.Index, sender != null) == false)
+                return;
+            Get_DevStatus();
+            CheckConn(1);
+            Set_Conn_UI(true);
+            tabControl1.Enabled = true;
+        }
+
+        private void USearch_DGV_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && !IsModuleConnOK)
+                Conn_BTN_Click(sender, e);
+        }
+
+        private void DisConn_BTN_Click(object sender, EventArgs e)
+        {
+            CheckConn(0);
+            if (tcpsock != null)
+            {
+                if (tcpsock.Connected)
+                    tcpsock.Shutdown(SocketShutdown.Both);
+                tcpsock.Close();
+            }
+            IsModuleConnOK = false;
+            FWVER_LB.Text = STATUS_LB.Text = RTCBATT_LB.Text = "-";
+            RTCBATT_PB.BackColor = SDCARD_PB.BackColor = SystemColors.Control;
+            Set_Conn_UI(false);
+        }
+
+        /// <summary>
+        /// Enables what needs a connection while connected.
+        /// </summary>
+        private void Set_Conn_UI(bool conn)
+        {
+            Conn_BTN.Enabled = !conn;
+            DisConn_BTN.Enabled = conn;
+            GetRTC_BTN.Enabled = conn;
+            RTC_BTN.Enabled = conn;
+        }
+
+        private void UNET_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void GetRTC_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void RTC_BTN_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region---Trigger Mode
+        private void SCHADD_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SCHMOD_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SCHDEL_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SCH_DGV_CurrentCellChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void SCH_CKB_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void THD_CKB_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void THD_LOW_NUMUPDN_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void THD_UP_NUMUPDN_ValueChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void PUSHACQ_NUMUPDN_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void SCHACQ_NUMUPDN_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void THDACQ_NUMUPDN_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void THD_LOW_NUMUPDN_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void THD_UP_NUMUPDN_Enter(object sender, EventArgs e)
+        {
+        }
+
+        private void PUSHACQ_NUMUPDN_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void SCHACQ_NUMUPDN_KeyPress(object sender, KeyPressEventArgs e)
+        {
+        }
+
+        private void SFILE_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void LFILE_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SDEV_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void LDEV_BTN_Click(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
+        #region---SD
+        private void DriveSD_CB_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Fills DriveSD_CB: the PC's ready removable drives, then "Remote Drive" while connected.
+        /// </summary>
+        private void DriveSD_List()
+        {
+        }
+
+        /// <summary>
+        /// Reads the SD card of the chosen drive or, started with tabIndex.SysLog, the module's log.
+        /// </summary>
+        private void SD_LOG_Worker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            if (e.Argument is tabIndex && (tabIndex)e.Argument == tabIndex.SysLog)
+            {
+                Get_SysLog();
+                return;
+            }
+        }
+
+        private void TreeBuild(int level, TreeNode tnode)
+        {
+        }
+
+        private void RemoteTreeBuild(int level, TreeNode tnode)
+        {
+        }
+
+        private void SDInfo_TreeV_AfterCheck(object sender, TreeViewEventArgs e)
+        {
+        }
+
+        private void SDDL_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SDDEL_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SDOP_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void FormatSD_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void GetOverWrite_Del_SD()
+        {
+        }
+
+        private void OverWriteSD_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void AutoDelSD_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void RemoteDeleteFile(string directory, string filename)
+        {
+        }
+
+        private void SET_SD_tabPg_UI(int enable)
+        {
+        }
+        #endregion
+
+        #region---Remote Trigger
+        private void ETHACQ_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ETHSTOP_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void ETHFILENAME_1_CKB_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void ETHFILENAME_2_CKB_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void ETHFILENAME_3_CKB_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void ETHFILENAME_4_CKB_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void ETHDL_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void EthTrigWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+        }
+
+        private void EthTrigWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+        }
+
+        private void ETHOP_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void SET_ETH_tabPg_UI(int enable)
+        {
+        }
+        #endregion
+
+        #region---System Log
+        private void LOGUP_BTN_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// SD_LOG_Worker: reads the module's log (0xA006), then sets GetSysLogOK.
+        /// </summary>
+        private void Get_SysLog()
+        {
+        }
+
+        private void Set_Log_listView()
+        {
+        }
+
+        private void SET_LOG_tabPg_UI(int enable)
+        {
+        }
+
+        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+        #endregion
+
         /// <summary>
         /// Layout is suspended and grids and spinners begin init before any property is set, and
         /// resumed only after all are added.
