@@ -415,78 +415,200 @@ namespace AR_Tool
         #region---Trigger Mode
         private void SCHADD_BTN_Click(object sender, EventArgs e)
         {
+            SCH_DGV.Rows.Add(SCH_Input());
         }
 
         private void SCHMOD_BTN_Click(object sender, EventArgs e)
         {
+            if (SCH_DGV.CurrentRow != null)
+                SCH_DGV.CurrentRow.SetValues(SCH_Input());
         }
 
         private void SCHDEL_BTN_Click(object sender, EventArgs e)
         {
+            if (SCH_DGV.CurrentRow != null)
+                SCH_DGV.Rows.Remove(SCH_DGV.CurrentRow);
+        }
+
+        /// <summary>
+        /// A schedule row from the inputs: start time, sample rate, seconds.
+        /// </summary>
+        private object[] SCH_Input()
+        {
+            return new object[] { START_DTPICK.Value.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), SCHSRATE_CB.Text, SCHACQ_NUMUPDN.Value.ToString() };
         }
 
         private void SCH_DGV_CurrentCellChanged(object sender, EventArgs e)
         {
+            //Mono makes a new row current before it sets the row's values
+            if (SCH_DGV.CurrentRow == null || SCH_DGV.CurrentRow.Cells[0].Value == null)
+                return;
+            DataGridViewCellCollection cells = SCH_DGV.CurrentRow.Cells;
+            START_DTPICK.Value = DateTime.ParseExact(cells[0].Value.ToString(), "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
+            SCHSRATE_CB.Text = cells[1].Value.ToString();
+            SCHACQ_NUMUPDN.Value = Convert.ToDecimal(cells[2].Value);
         }
 
         private void SCH_CKB_CheckedChanged(object sender, EventArgs e)
         {
+            //the check box enables the other controls of its own group
+            CheckBox ckb = (CheckBox)sender;
+            foreach (Control c in ckb.Parent.Controls)
+                if (c != ckb)
+                    c.Enabled = ckb.Checked;
         }
 
         private void THD_CKB_CheckedChanged(object sender, EventArgs e)
         {
+            SCH_CKB_CheckedChanged(sender, e);
         }
 
         private void THD_LOW_NUMUPDN_ValueChanged(object sender, EventArgs e)
         {
+            if (THD_LOW_NUMUPDN.Value > THD_UP_NUMUPDN.Value)
+                THD_UP_NUMUPDN.Value = THD_LOW_NUMUPDN.Value;
         }
 
         private void THD_UP_NUMUPDN_ValueChanged(object sender, EventArgs e)
         {
+            if (THD_UP_NUMUPDN.Value < THD_LOW_NUMUPDN.Value)
+                THD_LOW_NUMUPDN.Value = THD_UP_NUMUPDN.Value;
         }
 
         private void PUSHACQ_NUMUPDN_Enter(object sender, EventArgs e)
         {
+            //select the text so a new value is typed over it
+            NumericUpDown box = (NumericUpDown)sender;
+            box.Select(0, box.Text.Length);
         }
 
         private void SCHACQ_NUMUPDN_Enter(object sender, EventArgs e)
         {
+            PUSHACQ_NUMUPDN_Enter(sender, e);
         }
 
         private void THDACQ_NUMUPDN_Enter(object sender, EventArgs e)
         {
+            PUSHACQ_NUMUPDN_Enter(sender, e);
         }
 
         private void THD_LOW_NUMUPDN_Enter(object sender, EventArgs e)
         {
+            PUSHACQ_NUMUPDN_Enter(sender, e);
         }
 
         private void THD_UP_NUMUPDN_Enter(object sender, EventArgs e)
         {
+            PUSHACQ_NUMUPDN_Enter(sender, e);
         }
 
         private void PUSHACQ_NUMUPDN_KeyPress(object sender, KeyPressEventArgs e)
         {
+            //digits and control keys only
+            e.Handled = !(char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar));
         }
 
         private void SCHACQ_NUMUPDN_KeyPress(object sender, KeyPressEventArgs e)
         {
+            PUSHACQ_NUMUPDN_KeyPress(sender, e);
         }
 
         private void SFILE_BTN_Click(object sender, EventArgs e)
         {
+            saveFileDialog1.Filter = "Setting File (*.ini)|*.ini";
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                Save_TrigSetting(saveFileDialog1.FileName);
         }
 
         private void LFILE_BTN_Click(object sender, EventArgs e)
         {
+            openFileDialog1.Filter = "Setting File (*.ini)|*.ini";
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                Load_TrigSetting(openFileDialog1.FileName);
+        }
+
+        /// <summary>
+        /// Writes the whole tab into an .ini file, replacing it (PROTOCOL.md "Trigger settings text").
+        /// </summary>
+        private void Save_TrigSetting(string file)
+        {
+            File.Delete(file);
+            Ini.IniFile ini = new Ini.IniFile(file);
+            ini.IniWriteValue("SCHEDULE", "ENABLE", SCH_CKB.Checked ? "1" : "0");
+            ini.IniWriteValue("SCHEDULE", "COUNT", SCH_DGV.Rows.Count.ToString());
+            foreach (DataGridViewRow row in SCH_DGV.Rows)
+                ini.IniWriteValue("SCHEDULE", "S" + row.Index.ToString("D3"), row.Cells[0].Value + "," + row.Cells[1].Value + "," + row.Cells[2].Value);
+            ini.IniWriteValue("PUSH", "SRATE", PUSHSRATE_CB.Text);
+            ini.IniWriteValue("PUSH", "ACQ", PUSHACQ_NUMUPDN.Value.ToString());
+            ini.IniWriteValue("THRESHOLD", "ENABLE", THD_CKB.Checked ? "1" : "0");
+            ini.IniWriteValue("THRESHOLD", "SRATE", THDSRATE_CB.Text);
+            ini.IniWriteValue("THRESHOLD", "ACQ", THDACQ_NUMUPDN.Value.ToString());
+            ini.IniWriteValue("THRESHOLD", "LOW", THD_LOW_NUMUPDN.Value.ToString());
+            ini.IniWriteValue("THRESHOLD", "UP", THD_UP_NUMUPDN.Value.ToString());
+        }
+
+        /// <summary>
+        /// Puts the trigger settings of an .ini file into the tab; a file without them
+        /// ([SCHEDULE] COUNT) leaves the tab as it was.
+        /// </summary>
+        private void Load_TrigSetting(string file)
+        {
+            Ini.IniFile ini = new Ini.IniFile(file);
+            if (ini.IniReadValue("SCHEDULE", "COUNT") == "")
+                return;
+            SCH_DGV.Rows.Clear();
+            for (int i = 0; i < Convert.ToInt32(ini.IniReadValue("SCHEDULE", "COUNT")); i++)
+                SCH_DGV.Rows.Add(ini.IniReadValue("SCHEDULE", "S" + i.ToString("D3")).Split(','));
+            SCH_CKB.Checked = ini.IniReadValue("SCHEDULE", "ENABLE") == "1";
+            PUSHSRATE_CB.Text = ini.IniReadValue("PUSH", "SRATE");
+            PUSHACQ_NUMUPDN.Value = Convert.ToDecimal(ini.IniReadValue("PUSH", "ACQ"));
+            THD_CKB.Checked = ini.IniReadValue("THRESHOLD", "ENABLE") == "1";
+            THDSRATE_CB.Text = ini.IniReadValue("THRESHOLD", "SRATE");
+            THDACQ_NUMUPDN.Value = Convert.ToDecimal(ini.IniReadValue("THRESHOLD", "ACQ"));
+            THD_LOW_NUMUPDN.Value = Convert.ToDecimal(ini.IniReadValue("THRESHOLD", "LOW"));
+            THD_UP_NUMUPDN.Value = Convert.ToDecimal(ini.IniReadValue("THRESHOLD", "UP"));
+        }
+
+        /// <summary>
+        /// Sends a trigger settings command; the module's reply text, or null (a message was
+        /// shown) when not connected or the module does not answer.
+        /// </summary>
+        private string Trig_Cmd(ushort cmd, byte[] data)
+        {
+            if (IsModuleConnOK == false)
+            {
+                MessageBox.Show("Please connect to a module !!", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return null;
+            }
+            byte[] recv = new byte[1024];
+            int len = 0;
+            if (cmd_send_recv(true, cmd, 0, data, data.Length, ref recv, ref len) == false)
+                return null;
+            return Encoding.ASCII.GetString(recv, 0, len);
         }
 
         private void SDEV_BTN_Click(object sender, EventArgs e)
         {
+            string tmp = System.Windows.Forms.Application.StartupPath + "\\TRIGSET.ini";
+            Save_TrigSetting(tmp);
+            byte[] data = File.ReadAllBytes(tmp);
+            File.Delete(tmp);
+            string reply = Trig_Cmd(0xA005, data);
+            if (reply == "command ok")
+                MessageBox.Show("Trigger settings written to the module.", "Trigger Mode", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            else if (reply != null)
+                MessageBox.Show("The module refused the trigger settings !!", "Trigger Mode", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         private void LDEV_BTN_Click(object sender, EventArgs e)
         {
+            string reply = Trig_Cmd(0xA004, new byte[0]);
+            if (reply == null)
+                return;
+            string tmp = System.Windows.Forms.Application.StartupPath + "\\TRIGSET.ini";
+            File.WriteAllText(tmp, reply);
+            Load_TrigSetting(tmp);
+            File.Delete(tmp);
         }
         #endregion
 
