@@ -566,46 +566,186 @@ namespace AR_Tool
         #region---Remote Trigger
         private void ETHACQ_BTN_Click(object sender, EventArgs e)
         {
+            byte[] recv = new byte[64];
+            int len = 0;
+            ushort sec = (ushort)ETHACQ_NUMUPDN.Value;
+            ushort rate = Convert.ToUInt16(ETHSRATE_CB.Text);
+            //the recording is named after its start time in the module's clock
+            if (cmd_send_recv(true, 0xA002, 0, null, 0, ref recv, ref len) == false)
+                return;
+            string name = DateTime.ParseExact(Encoding.ASCII.GetString(recv, 0, len), "yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture).ToString("yyyyMMdd_HHmmss");
+            if (cmd_send_recv(true, 0xC001, sec, new byte[] { (byte)(rate >> 8), (byte)(rate & 0xFF) }, 2, ref recv, ref len) == false)
+                return;
+            //newest on top, the older ones move down as the module keeps them
+            ETHFILENAME_4_LB.Text = ETHFILENAME_3_LB.Text;
+            ETHFILENAME_3_LB.Text = ETHFILENAME_2_LB.Text;
+            ETHFILENAME_2_LB.Text = ETHFILENAME_1_LB.Text;
+            ETHFILENAME_1_LB.Text = name;
+            ETHACQ_PBAR.Maximum = sec;
+            ETHACQ_PBAR.Value = 0;
+            ETHACQ_LB.Text = "0";
+            IsEthTrig = true; //timer2 counts the seconds and gives the tab back
+            timer2.Stop(); //restarted, so its first tick comes a whole second after the start
+            timer2.Start();
+            SET_ETH_tabPg_UI(0);
         }
 
         private void ETHSTOP_BTN_Click(object sender, EventArgs e)
         {
+            byte[] recv = new byte[32];
+            int len = 0;
+            if (cmd_send_recv(true, 0xC002, 0, null, 0, ref recv, ref len) == false)
+                return;
+            IsEthTrig = false;
+            SET_ETH_tabPg_UI(1);
+        }
+
+        /// <summary>
+        /// The chosen recordings: the name of recording n at n-1 when its box is checked and a
+        /// recording is beside it, else null.
+        /// </summary>
+        private string[] EthTrig_Checked()
+        {
+            CheckBox[] ckb = { ETHFILENAME_1_CKB, ETHFILENAME_2_CKB, ETHFILENAME_3_CKB, ETHFILENAME_4_CKB };
+            Label[] lb = { ETHFILENAME_1_LB, ETHFILENAME_2_LB, ETHFILENAME_3_LB, ETHFILENAME_4_LB };
+            string[] names = new string[4];
+            for (int i = 0; i < 4; i++)
+                if (ckb[i].Checked && lb[i].Text != "-")
+                    names[i] = lb[i].Text;
+            return names;
         }
 
         private void ETHFILENAME_1_CKB_CheckedChanged(object sender, EventArgs e)
         {
+            ETHDL_BTN.Enabled = Array.Exists(EthTrig_Checked(), s => s != null);
         }
 
         private void ETHFILENAME_2_CKB_CheckedChanged(object sender, EventArgs e)
         {
+            ETHFILENAME_1_CKB_CheckedChanged(sender, e);
         }
 
         private void ETHFILENAME_3_CKB_CheckedChanged(object sender, EventArgs e)
         {
+            ETHFILENAME_1_CKB_CheckedChanged(sender, e);
         }
 
         private void ETHFILENAME_4_CKB_CheckedChanged(object sender, EventArgs e)
         {
+            ETHFILENAME_1_CKB_CheckedChanged(sender, e);
         }
 
         private void ETHDL_BTN_Click(object sender, EventArgs e)
         {
+            SET_ETH_tabPg_UI(0);
+            ETHSTOP_BTN.Enabled = false;
+            EthTrigWorker.RunWorkerAsync(EthTrig_Checked());
         }
 
+        /// <summary>
+        /// Downloads each chosen recording n part by part on UDP 54331, writes it as
+        /// tmpfile\name.AR and converts it; g_percent is the share done, 100 at the end. Throws
+        /// when the module refuses the recording or a part does not come whole after three asks.
+        /// </summary>
         private void EthTrigWorker_DoWork(object sender, DoWorkEventArgs e)
         {
+            string[] names = (string[])e.Argument;
+            int total = Array.FindAll(names, s => s != null).Length, done = 0, len = 0;
+            byte[] rbuf = new byte[g_datalen + g_indexlen];
+            CheckConn(0);
+            EthTrig_uClient = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+            try
+            {
+                EthTrig_uClient.Bind(new IPEndPoint(IPAddress.Any, 54331));
+                EthTrig_uClient.ReceiveTimeout = 3000;
+                for (int n = 1; n <= 4; n++)
+                {
+                    if (names[n - 1] == null)
+                        continue;
+                    Switch_LWIP_HANDLER(0);
+                    if (SetDownloadInfo(0, 0, n) == false)
+                        throw new Exception(names[n - 1] + " is not on the module");
+                    while (true) //bytes 1-4 of the ready answer give the size
+                    {
+                        if (cmd_send_recv(false, 0xD002, 0, null, 0, ref rbuf, ref len) == false)
+                            throw new Exception("Module does not answer");
+                        if (rbuf[0] == 3)
+                            break;
+                        Thread.Sleep(1000);
+                    }
+                    int size = (rbuf[1] << 24) | (rbuf[2] << 16) | (rbuf[3] << 8) | rbuf[4];
+                    int partsize = g_PerFileCnt * g_datalen, parts = (size + partsize - 1) / partsize;
+                    byte[] data = new byte[size];
+                    Switch_LWIP_HANDLER(1);
+                    for (int p = 0; p < parts; p++)
+                    {
+                        int plen = Math.Min(partsize, size - p * partsize);
+                        bool[] got = new bool[(plen + g_datalen - 1) / g_datalen];
+                        for (int retry = 0; Array.IndexOf(got, false) != -1; retry++)
+                        {
+                            if (retry == 3)
+                                throw new Exception("Part " + p + " of " + names[n - 1] + " did not come whole");
+                            RDL_Get_RAM_DATA_UDP(p);
+                            try
+                            {
+                                while (Array.IndexOf(got, false) != -1)
+                                {
+                                    //4-byte chunk index, then its data
+                                    int recv = EthTrig_uClient.Receive(rbuf);
+                                    uint idx = (uint)((rbuf[0] << 24) | (rbuf[1] << 16) | (rbuf[2] << 8) | rbuf[3]);
+                                    if (recv < g_indexlen || idx >= got.Length || idx * g_datalen + recv - g_indexlen > plen)
+                                        continue; //not a chunk of this part
+                                    Array.Copy(rbuf, g_indexlen, data, p * partsize + idx * g_datalen, recv - g_indexlen);
+                                    got[idx] = true;
+                                }
+                            }
+                            catch (SocketException) { } //3 s without a chunk: ask the part again
+                        }
+                        g_percent = (done + (p + 1.0) / (parts + 1)) * 100 / total;
+                    }
+                    Switch_LWIP_HANDLER(0);
+
+                    string tmp_path = System.Windows.Forms.Application.StartupPath + "\\tmpfile";
+                    Directory.CreateDirectory(tmp_path);
+                    new DirectoryInfo(tmp_path).Attributes = FileAttributes.Hidden;
+                    File.WriteAllBytes(tmp_path + "\\" + names[n - 1] + ".AR", data);
+                    ConverAR2Docu(tmp_path + "\\" + names[n - 1] + ".AR");
+                    g_percent = ++done * 100.0 / total;
+                }
+            }
+            finally
+            {
+                EthTrig_uClient.Close();
+                Switch_LWIP_HANDLER(0);
+                CheckConn(1);
+            }
         }
 
         private void EthTrigWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                MessageBox.Show("Download Error !!\r\n\r\n" + e.Error.Message, "Remote Trigger", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            SET_ETH_tabPg_UI(1);
         }
 
         private void ETHOP_BTN_Click(object sender, EventArgs e)
         {
+            SDOP_BTN_Click(sender, e);
         }
 
+        /// <summary>
+        /// 0 disables the tab's controls but ETHSTOP_BTN, 1 enables them again but ETHSTOP_BTN;
+        /// ETHDL_BTN then follows the chosen recordings.
+        /// </summary>
         private void SET_ETH_tabPg_UI(int enable)
         {
+            foreach (Panel p in new Panel[] { panel4, panel5 })
+                foreach (Control c in p.Controls)
+                    if (!(c is Label))
+                        c.Enabled = (enable == 1);
+            ETHSTOP_BTN.Enabled = (enable == 0);
+            if (enable == 1)
+                ETHFILENAME_1_CKB_CheckedChanged(null, null);
         }
         #endregion
 
