@@ -271,15 +271,25 @@ namespace AR_Tool
         }
 
         /// <summary>
-        /// Broadcasts the search request on the interface's directed broadcast address (port 54320)
-        /// and collects the module records that arrive within a second; timer1 shows them.
+        /// Collects the module records that arrive within a second; timer1 shows them.
         /// </summary>
         private void UsearchWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            g_Modules = Broadcast(e.Argument.ToString(), new byte[] { 0x01 }, 0x81);
+            g_SearchDone = true;
+        }
+
+        /// <summary>
+        /// Broadcasts a request on the directed broadcast address of the interface iface
+        /// ("name address/mask", port 54320) and returns the records of the given kind that arrive
+        /// within a second.
+        /// </summary>
+        private List<UsearchModule> Broadcast(string iface, byte[] request, byte kind)
         {
             List<UsearchModule> found = new List<UsearchModule>();
             try
             {
-                string[] ifaddr = e.Argument.ToString().Split(' ')[1].Split('/');
+                string[] ifaddr = iface.Substring(iface.LastIndexOf(' ') + 1).Split('/');
                 byte[] ip = IPAddress.Parse(ifaddr[0]).GetAddressBytes();
                 byte[] mask = IPAddress.Parse(ifaddr[1]).GetAddressBytes();
                 byte[] bcast = new byte[4];
@@ -290,7 +300,7 @@ namespace AR_Tool
                     usock.EnableBroadcast = true;
                     usock.Bind(new IPEndPoint(new IPAddress(ip), 0));
                     usock.ReceiveTimeout = 200;
-                    usock.SendTo(new byte[] { 0x01 }, new IPEndPoint(new IPAddress(bcast), 54320));
+                    usock.SendTo(request, new IPEndPoint(new IPAddress(bcast), 54320));
                     byte[] rbuf = new byte[256];
                     EndPoint from = new IPEndPoint(IPAddress.Any, 0);
                     DateTime end = DateTime.Now.AddSeconds(1);
@@ -298,7 +308,7 @@ namespace AR_Tool
                     {
                         try
                         {
-                            if (usock.ReceiveFrom(rbuf, ref from) >= 55 && rbuf[0] == 0x81)
+                            if (usock.ReceiveFrom(rbuf, ref from) >= 55 && rbuf[0] == kind)
                                 found.Add(ToModule(rbuf));
                         }
                         catch (SocketException) { }
@@ -306,8 +316,7 @@ namespace AR_Tool
                 }
             }
             catch (Exception) { }
-            g_Modules = found;
-            g_SearchDone = true;
+            return found;
         }
 
         /// <summary>
@@ -360,7 +369,12 @@ namespace AR_Tool
             }
             //a click shows why a connection fails; timer2's reconnect stays quiet
             if (ConnectModule(USearch_DGV.CurrentRow.Index, sender != null) == false)
+            {
+                //a failed reconnect keeps timer2's watch on, so that its count ends in "Connection Break !!"
+                if (sender == null)
+                    IsModuleConnOK = ChecDevConn = true;
                 return;
+            }
             Get_DevStatus();
             CheckConn(1);
             Set_Conn_UI(true);
@@ -399,16 +413,66 @@ namespace AR_Tool
             RTC_BTN.Enabled = conn;
         }
 
+        /// <summary>
+        /// NetworkSetting for the selected row's module; on OK the network-setting request
+        /// ([0] 0x02, [1-6] MAC, [7-26] alias, [27-30] IP, [31-34] mask, [35-38] gateway) goes out
+        /// by broadcast and the row shows the record the module answers (0x82).
+        /// </summary>
         private void UNET_BTN_Click(object sender, EventArgs e)
         {
+            if (USearch_DGV.CurrentRow == null)
+            {
+                MessageBox.Show("Please select a module !!", "Network Setting", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            int row = USearch_DGV.CurrentRow.Index;
+            UsearchModule set = new UsearchModule();
+            using (NetworkSetting dlg = new NetworkSetting(g_Modules[row], row))
+            {
+                if (dlg.ShowDialog() != DialogResult.OK)
+                    return;
+                dlg.WriteSetting(ref set);
+            }
+            byte[] req = new byte[39];
+            req[0] = 0x02;
+            string[] mac = set.str_macaddr.Split(':');
+            for (int i = 0; i < 6; i++)
+                req[1 + i] = Convert.ToByte(mac[i], 16);
+            byte[] alias = Encoding.ASCII.GetBytes(set.Alias);
+            Array.Copy(alias, 0, req, 7, Math.Min(20, alias.Length));
+            Array.Copy(set.ipaddr, 0, req, 27, 4);
+            Array.Copy(set.mask, 0, req, 31, 4);
+            Array.Copy(set.gateway, 0, req, 35, 4);
+            this.Cursor = Cursors.WaitCursor;
+            List<UsearchModule> answer = Broadcast(EthInterface_CB.Text, req, 0x82);
+            this.Cursor = Cursors.Default;
+            if (answer.Count == 0)
+            {
+                MessageBox.Show("Module does not answer !!", "Network Setting", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            g_Modules[row] = answer[0];
+            Show_Module(row, answer[0]);
         }
 
         private void GetRTC_BTN_Click(object sender, EventArgs e)
         {
+            byte[] recv = new byte[64];
+            int len = 0;
+            if (cmd_send_recv(true, 0xA002, 0, null, 0, ref recv, ref len))
+                MessageBox.Show(Encoding.ASCII.GetString(recv, 0, len), "Module Clock", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        /// <summary>
+        /// Sets the module's clock to the PC's time (0xA003).
+        /// </summary>
         private void RTC_BTN_Click(object sender, EventArgs e)
         {
+            byte[] recv = new byte[64];
+            int len = 0;
+            string now = DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture);
+            if (cmd_send_recv(true, 0xA003, 0, Encoding.ASCII.GetBytes(now), now.Length, ref recv, ref len))
+                MessageBox.Show(now + " : " + Encoding.ASCII.GetString(recv, 0, len), "Module Clock", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         #endregion
 
@@ -610,8 +674,21 @@ namespace AR_Tool
         #endregion
 
         #region---System Log
+        private string[] g_SysLog = new string[0]; //log lines "yyyy/MM/dd HH:mm:ss,event"
+
         private void LOGUP_BTN_Click(object sender, EventArgs e)
         {
+            if (!IsModuleConnOK)
+            {
+                MessageBox.Show("Please connect to a module !!", "System Log", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (SD_LOG_Worker.IsBusy)
+                return;
+            this.Cursor = Cursors.WaitCursor;
+            SET_LOG_tabPg_UI(0);
+            tabControl1.Enabled = false;
+            SD_LOG_Worker.RunWorkerAsync(tabIndex.SysLog);
         }
 
         /// <summary>
@@ -619,18 +696,34 @@ namespace AR_Tool
         /// </summary>
         private void Get_SysLog()
         {
+            byte[] recv = new byte[4096];
+            int len = 0;
+            cmd_send_recv(false, 0xA006, 0, null, 0, ref recv, ref len);
+            g_SysLog = Encoding.ASCII.GetString(recv, 0, len).Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            GetSysLogOK = true;
         }
 
         private void Set_Log_listView()
         {
+            Log_listView.Items.Clear();
+            foreach (string line in g_SysLog)
+                Log_listView.Items.Add(new ListViewItem(line.Split(new char[] { ',' }, 2)));
         }
 
         private void SET_LOG_tabPg_UI(int enable)
         {
+            LOGUP_BTN.Enabled = Log_listView.Enabled = (enable == 1);
         }
 
+        /// <summary>
+        /// Refreshes what the chosen tab shows: the SD tab's drive list, the module's log.
+        /// </summary>
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (tabControl1.SelectedIndex == (int)tabIndex.SD)
+                DriveSD_List();
+            else if (tabControl1.SelectedIndex == (int)tabIndex.SysLog && IsModuleConnOK)
+                LOGUP_BTN_Click(null, null);
         }
         #endregion
 
