@@ -202,9 +202,7 @@ namespace AR_Tool
             int rows = (data.Length - 16) / (chcnt * 2);
 
             bool eth = EthTrigWorker.IsBusy;
-            string docu_path = System.Windows.Forms.Application.StartupPath + "\\AR-DATA";
-            if (!Directory.Exists(docu_path))
-                Directory.CreateDirectory(docu_path);
+            string docu_path = AppFolder("AR-DATA");
             string name = file.Substring(file.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
             if (name.LastIndexOf('.') > 0)
                 name = name.Substring(0, name.LastIndexOf('.'));
@@ -212,7 +210,7 @@ namespace AR_Tool
 
             //cells: header line, column line, one line a sample
             string[][] cells = new string[rows + 2][];
-            cells[0] = new string[] { "Start", start.ToString("yyyy/MM/dd HH:mm:ss"), "Rate", rate.ToString() };
+            cells[0] = new string[] { "Start", start.ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture), "Rate", rate.ToString() };
             cells[1] = new string[] { "Time(s)", "X", "Y", "Z" };
             for (int r = 0; r < rows; r++)
             {
@@ -242,6 +240,15 @@ namespace AR_Tool
                 excel.Quit();
             }
             SD.ConvCnt++;
+        }
+
+        /// <summary>The folder of that name beside the program, created when missing.</summary>
+        private string AppFolder(string name)
+        {
+            string path = System.Windows.Forms.Application.StartupPath + "\\" + name;
+            if (!Directory.Exists(path))
+                Directory.CreateDirectory(path);
+            return path;
         }
 
         private void WriteDocu(string filename, string[][] cells, string separator)
@@ -491,8 +498,17 @@ namespace AR_Tool
         #endregion
 
         #region---SD
+        private string[] g_SDList = { "0,0" };   //SD_LOG_Worker: "total,used", then a line a file "dddd,ffff,DIR,NAME,size"
+
         private void DriveSD_CB_SelectedIndexChanged(object sender, EventArgs e)
         {
+            SDInfo_TreeV.Nodes.Clear();
+            SelFileCnt_LB.Text = "0";
+            if (DriveSD_CB.SelectedIndex < 0 || SD_LOG_Worker.IsBusy)
+                return;
+            this.Cursor = Cursors.WaitCursor;
+            SET_SD_tabPg_UI(0);
+            SD_LOG_Worker.RunWorkerAsync(DriveSD_CB.Text);
         }
 
         /// <summary>
@@ -500,10 +516,17 @@ namespace AR_Tool
         /// </summary>
         private void DriveSD_List()
         {
+            DriveSD_CB.Items.Clear();
+            foreach (DriveInfo drive in DriveInfo.GetDrives())
+                if (drive.DriveType == DriveType.Removable && drive.IsReady)
+                    DriveSD_CB.Items.Add(drive.Name);
+            if (IsModuleConnOK)
+                DriveSD_CB.Items.Add("Remote Drive");
         }
 
         /// <summary>
         /// Reads the SD card of the chosen drive or, started with tabIndex.SysLog, the module's log.
+        /// Started with the checked files of a PC drive, it converts them.
         /// </summary>
         private void SD_LOG_Worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -512,54 +535,226 @@ namespace AR_Tool
                 Get_SysLog();
                 return;
             }
+            if (e.Argument is string[])
+            {
+                foreach (string file in (string[])e.Argument)
+                {
+                    string name = Path.GetFileName(file);
+                    if (name.IndexOf("txt", StringComparison.OrdinalIgnoreCase) > 0)
+                        File.Copy(file, AppFolder("AR-LOG") + "\\" + name, true);
+                    else
+                        ConverAR2Docu(file);
+                }
+                SD.ConvertAR2DocuOK = true;
+                return;
+            }
+            string root = e.Argument.ToString();
+            List<string> list = new List<string>();
+            if (root == "Remote Drive")
+            {
+                byte[] recv = new byte[1024];
+                int len = 0;
+                string listing = cmd_send_recv(false, 0xB001, 0, null, 0, ref recv, ref len) ? Encoding.ASCII.GetString(recv, 0, len) : "0,0";
+                list.AddRange(listing.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries));
+            }
+            else
+            {
+                DriveInfo drive = new DriveInfo(root);
+                list.Add(drive.TotalSize + "," + (drive.TotalSize - drive.TotalFreeSpace));
+                string[] dirs = Directory.GetDirectories(root);
+                Array.Sort(dirs, StringComparer.Ordinal);
+                for (int d = 0; d < dirs.Length; d++)
+                {
+                    string[] files = Directory.GetFiles(dirs[d]);
+                    Array.Sort(files, StringComparer.Ordinal);
+                    for (int f = 0; f < files.Length; f++)
+                        list.Add((d + 1).ToString("D4") + "," + (f + 1).ToString("D4") + "," + Path.GetFileName(dirs[d]) + "," + Path.GetFileName(files[f]) + "," + new FileInfo(files[f]).Length);
+                }
+            }
+            g_SDList = list.ToArray();
+            SD.GetDriveFileInfoOK = true;
         }
 
+        /// <summary>
+        /// Shows the drive's size and use and builds SDInfo_TreeV from g_SDList: a node a directory,
+        /// under it a node a file "NAME (size bytes)" whose Tag keeps its listing fields.
+        /// </summary>
         private void TreeBuild(int level, TreeNode tnode)
         {
+            string[] size = g_SDList[0].Split(',');
+            long total = Convert.ToInt64(size[0]), used = Convert.ToInt64(size[1]);
+            Total_LB.Text = (total / 1048576.0).ToString("F2") + " MB";
+            Used_LB.Text = (used / 1048576.0).ToString("F2") + " MB";
+            SDSIZE_PBAR.Value = total > 0 ? (int)(used * 100 / total) : 0;
+            for (int i = 1; i < g_SDList.Length; i++)
+            {
+                string[] file = g_SDList[i].Split(',');
+                TreeNode dir = SDInfo_TreeV.Nodes[file[2]] ?? SDInfo_TreeV.Nodes.Add(file[2], file[2]);
+                dir.Nodes.Add(file[3] + " (" + file[4] + " bytes)").Tag = file;
+            }
+            SDInfo_TreeV.ExpandAll();
         }
 
         private void RemoteTreeBuild(int level, TreeNode tnode)
         {
+            //the module's listing has the lines of a PC drive's; its indexes go to DLIST.ini
+            TreeBuild(level, tnode);
         }
 
         private void SDInfo_TreeV_AfterCheck(object sender, TreeViewEventArgs e)
         {
+            foreach (TreeNode file in e.Node.Nodes)
+                file.Checked = e.Node.Checked;
+            SelFileCnt_LB.Text = CheckedSDFiles().Count.ToString();
+        }
+
+        /// <summary>The listing fields of the checked file nodes.</summary>
+        private List<string[]> CheckedSDFiles()
+        {
+            List<string[]> files = new List<string[]>();
+            foreach (TreeNode dir in SDInfo_TreeV.Nodes)
+                foreach (TreeNode file in dir.Nodes)
+                    if (file.Checked)
+                        files.Add((string[])file.Tag);
+            return files;
+        }
+
+        /// <summary>False, after a message, when the remote drive is not connected or no file is checked.</summary>
+        private bool SDFiles_Ready(List<string[]> files)
+        {
+            if (DriveSD_CB.Text == "Remote Drive" && !IsModuleConnOK)
+                MessageBox.Show("Module is not connected !!", "Connection Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else if (files.Count == 0)
+                MessageBox.Show("Please select files !!", "SD", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            else
+                return true;
+            return false;
         }
 
         private void SDDL_BTN_Click(object sender, EventArgs e)
         {
+            List<string[]> files = CheckedSDFiles();
+            if (!SDFiles_Ready(files))
+                return;
+            SD.ConvCnt = 0;
+            this.Cursor = Cursors.WaitCursor;
+            SET_SD_tabPg_UI(0);
+            if (DriveSD_CB.Text != "Remote Drive")
+            {
+                List<string> paths = new List<string>();
+                foreach (string[] file in files)
+                    paths.Add(DriveSD_CB.Text + file[2] + "\\" + file[3]);
+                SD_LOG_Worker.RunWorkerAsync(paths.ToArray());
+                return;
+            }
+            //the download list: DLIST.ini for RDL_BTN_Click, RDL.dt for the Download List tab
+            string inifile = System.Windows.Forms.Application.StartupPath + "\\DLIST.ini";
+            if (File.Exists(inifile))
+                File.Delete(inifile);
+            Ini.IniFile ini = new Ini.IniFile(inifile);
+            ini.IniWriteValue("LIST", "COUNT", files.Count.ToString());
+            RDL.dt = new DataTable();
+            foreach (string col in new string[] { "CNT", "FullPath", "Status", "My_Size", "FileName" })
+                RDL.dt.Columns.Add(col);
+            for (int i = 0; i < files.Count; i++)
+            {
+                ini.IniWriteValue("LIST", "F" + i.ToString("D3"), files[i][0] + "," + files[i][1]);
+                RDL.dt.Rows.Add((i + 1).ToString(), files[i][2] + "\\" + files[i][3] + " (" + files[i][4] + " bytes)", "Waiting", files[i][4], files[i][3]);
+            }
+            SD.Click_Download = true;
+            SD.ConvertAR2DocuOK = true;
         }
 
         private void SDDEL_BTN_Click(object sender, EventArgs e)
         {
+            List<string[]> files = CheckedSDFiles();
+            if (!SDFiles_Ready(files) || MessageBox.Show("Delete the selected files ?", "SD", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            foreach (string[] file in files)
+                if (DriveSD_CB.Text == "Remote Drive")
+                    RemoteDeleteFile(file[2], file[3]);
+                else
+                    File.Delete(DriveSD_CB.Text + file[2] + "\\" + file[3]);
+            SD.Click_Delete = true;
+            SD.ConvertAR2DocuOK = true;
         }
 
+        /// <summary>
+        /// Opens AR-DATA (the converted documents) in the file viewer; ETHOP_BTN_Click calls it too.
+        /// </summary>
         private void SDOP_BTN_Click(object sender, EventArgs e)
         {
+            string docu_path = AppFolder("AR-DATA");
+            try
+            {
+                System.Diagnostics.Process.Start(docu_path);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message + "\r\n" + docu_path, "Open Folder", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void FormatSD_BTN_Click(object sender, EventArgs e)
         {
+            if (MessageBox.Show("Format the SD card ? All files are removed !!", "Format SD", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+                return;
+            byte[] recv = new byte[32];
+            int len = 0;
+            if (cmd_send_recv(true, 0xB003, 0, null, 0, ref recv, ref len))
+                DriveSD_CB_SelectedIndexChanged(null, null);
         }
 
-        private void GetOverWrite_Del_SD()
+        /// <summary>
+        /// Reads the two switches (0xB005) and shows them; returns bit0 overwrite, bit1 auto-delete,
+        /// or -1 when the module does not answer.
+        /// </summary>
+        private int GetOverWrite_Del_SD()
         {
+            byte[] recv = new byte[32];
+            int len = 0;
+            if (cmd_send_recv(true, 0xB005, 0, null, 0, ref recv, ref len) == false || len < 2)
+                return -1;
+            SD.AutoDelSD_SwitchStatus = recv[1] == 1;
+            OverWriteSD_BTN.Image = recv[0] == 1 ? Properties.Resources.switch_on2 : Properties.Resources.switch_off2;
+            AutoDelSD_BTN.Image = recv[1] == 1 ? Properties.Resources.switch_on2 : Properties.Resources.switch_off2;
+            return recv[0] | recv[1] << 1;
+        }
+
+        /// <summary>Flips one switch (bit 1 overwrite, 2 auto-delete) on the module (0xB006) and shows the new state.</summary>
+        private void SwitchSD(int bit)
+        {
+            int sw = GetOverWrite_Del_SD();
+            byte[] recv = new byte[32];
+            int len = 0;
+            if (sw >= 0 && cmd_send_recv(true, 0xB006, (ushort)(sw ^ bit), null, 0, ref recv, ref len))
+                GetOverWrite_Del_SD();
         }
 
         private void OverWriteSD_BTN_Click(object sender, EventArgs e)
         {
+            SwitchSD(1);
         }
 
         private void AutoDelSD_BTN_Click(object sender, EventArgs e)
         {
+            SwitchSD(2);
         }
 
         private void RemoteDeleteFile(string directory, string filename)
         {
+            byte[] data = Encoding.ASCII.GetBytes(directory + "\\" + filename);
+            byte[] recv = new byte[32];
+            int len = 0;
+            cmd_send_recv(true, 0xB002, 0, data, data.Length, ref recv, ref len);
         }
 
         private void SET_SD_tabPg_UI(int enable)
         {
+            foreach (Control c in new Control[] { DriveSD_CB, SDInfo_TreeV, SDDL_BTN, SDDEL_BTN, SDOP_BTN, SD_TXT_CKB, SD_CSV_CKB, SD_XLS_CKB })
+                c.Enabled = enable == 1;
+            //format and the switches act on the module's card only
+            FormatSD_BTN.Enabled = OverWriteSD_BTN.Enabled = AutoDelSD_BTN.Enabled = enable == 1 && DriveSD_CB.Text == "Remote Drive";
         }
         #endregion
 

@@ -28,7 +28,16 @@ namespace AR_Tool.Tests
 
         public App()
         {
-            thread = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null));
+            thread = new Thread(() =>
+            {
+                // Mono's WindowsFormsSynchronizationContext posts through one static control made on
+                // the first UI thread: without one of this thread, a later App never gets a
+                // BackgroundWorker's completion (it stays IsBusy).
+                Control post = new Control();
+                post.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, post);
+                typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
+            });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
