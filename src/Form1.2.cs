@@ -464,6 +464,7 @@ namespace AR_Tool
         private void RDL_UDP_Data_Setting()
         {
             Switch_LWIP_HANDLER(1);
+            g_PerFileCnt = Convert.ToUInt16(PerFileCnt_TB.Text); //the parts below must match what SetDownloadInfo sends
 
             //Packet data per len
             RDL.pktdatalen = g_datalen+g_indexlen;
