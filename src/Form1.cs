@@ -50,6 +50,11 @@ namespace AR_Tool
                     if (ua.Address.AddressFamily == AddressFamily.InterNetwork)
                         EthInterface_CB.Items.Add(ni.Name + " " + ua.Address + "/" + ua.IPv4Mask);
             Set_Conn_UI(false);
+            //what the tabs enable follows their check boxes and the chosen drive from the start
+            SCH_CKB_CheckedChanged(SCH_CKB, null);
+            THD_CKB_CheckedChanged(THD_CKB, null);
+            SET_SD_tabPg_UI(1);
+            SET_ETH_tabPg_UI(1);
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)

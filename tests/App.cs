@@ -48,11 +48,6 @@ namespace AR_Tool.Tests
             }
             if (Form == null)
                 throw new TimeoutException("Form1 did not open");
-            // Mono posts every worker's RunWorkerCompleted through one static control made on the
-            // first UI thread; each program started here gets its own, or its completions are lost.
-            FieldInfo post = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-            if (post != null)
-                Run(() => { Control c = new Control(); c.CreateControl(); post.SetValue(null, c); });
             watch = new System.Threading.Timer(_ => { try { Form.BeginInvoke(new Action(Answer_Modal)); } catch (Exception) { } }, null, 100, 100);
         }
 

@@ -141,8 +141,7 @@ namespace AR_Tool.Tests
                 Record(app, 3, "100");
                 Assert.StartsWith("Connection Error", app.LastMessage);
                 Assert.Equal("-", Text(app, "ETHFILENAME_1_LB"));
-                app.Click("ETHSTOP_BTN", Tab);
-                Assert.Equal(2, app.Messages.Count);
+                Assert.False(app.Run(() => app.C<Button>("ETHSTOP_BTN").Enabled)); //no recording to stop
 
                 using (ArDevice.Device dev = App.Module())
                 {
