@@ -90,6 +90,8 @@ namespace AR_Tool.Tests
                 Assert.True(Directory.Exists(Sd.Dir("AR-DATA")));
                 // Mono here has no opener for a folder: Process.Start throws, the button names the folder.
                 Assert.Equal("Open Folder: Cannot find the specified file\r\n" + Sd.Startup + "\\AR-DATA", app.LastMessage);
+                app.Click("ETHOP_BTN", 3); //the Remote Trigger tab opens the same folder
+                Assert.Equal(new[] { app.Messages[0], app.Messages[0] }, app.Messages.ToArray());
             }
         }
 
