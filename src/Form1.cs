@@ -1091,8 +1091,7 @@ namespace AR_Tool
                     }
                     Switch_LWIP_HANDLER(0);
 
-                    string tmp_path = System.Windows.Forms.Application.StartupPath + "\\tmpfile";
-                    Directory.CreateDirectory(tmp_path);
+                    string tmp_path = AppFolder("tmpfile");
                     new DirectoryInfo(tmp_path).Attributes = FileAttributes.Hidden;
                     File.WriteAllBytes(tmp_path + "\\" + names[n - 1] + ".AR", data);
                     ConverAR2Docu(tmp_path + "\\" + names[n - 1] + ".AR");
