@@ -703,7 +703,7 @@ namespace AR_Tool
         }
 
         /// <summary>
-        /// Fills DriveSD_CB: the PC's ready removable drives, then "Remote Drive" while connected.
+        /// Fills DriveSD_CB: the PC's ready removable drives, then "Remote Drive" while connected; no drive is chosen, so the tree is cleared.
         /// </summary>
         private void DriveSD_List()
         {
@@ -713,6 +713,7 @@ namespace AR_Tool
                     DriveSD_CB.Items.Add(drive.Name);
             if (IsModuleConnOK)
                 DriveSD_CB.Items.Add("Remote Drive");
+            DriveSD_CB_SelectedIndexChanged(null, null);
         }
 
         /// <summary>

@@ -41,6 +41,14 @@ namespace AR_Tool.Tests
             Assert.Equal(new[] { "0003", "0001", "LOG", "SYSLOG.TXT", "159" }, app.Run(() => (string[])app.C<TreeView>("SDInfo_TreeV").Nodes["LOG"].Nodes[0].Tag));
             Assert.Equal("2048.00 MB", app.Run(() => app.C<Label>("Total_LB").Text));
             Assert.True(app.Run(() => app.C<Button>("FormatSD_BTN").Enabled && app.C<Button>("AutoDelSD_BTN").Enabled));
+            //a tab switch refills the Drive box: the tree follows it, Download asks for files, Remote Drive lists again
+            Sd.Check(app, "LOG");
+            app.Run(() => { app.C<TabControl>("tabControl1").SelectedIndex = 2; app.C<TabControl>("tabControl1").SelectedIndex = 1; });
+            Assert.Empty(Sd.Texts(app, null));
+            app.Click("SDDL_BTN", 1);
+            Assert.Equal("SD: Please select files !!", app.LastMessage);
+            Sd.Drive(app, "Remote Drive");
+            Assert.Equal(new[] { "D0001", "D0002", "LOG" }, Sd.Texts(app, null));
         }
 
         [Fact]
