@@ -148,10 +148,11 @@ namespace AR_Tool
             int num2 = 255;
             if (IP_1_TB.Text != "")
             {
-                // An out-of-range value is replaced with the lower bound 0 before the message box
-                // is shown; setting Text raises this handler again, which then sees "0", stays in
-                // range and clears the error flag.
-                if (int.Parse(IP_1_TB.Text) < num || int.Parse(IP_1_TB.Text) > num2)
+                // An out-of-range or unreadable value (pasted text that is too long or not digits)
+                // is replaced with the lower bound 0 before the message box is shown; setting Text
+                // raises this handler again, which then sees "0", stays in range and clears the
+                // error flag.
+                if (!int.TryParse(IP_1_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     IP_1_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -200,7 +201,7 @@ namespace AR_Tool
             int num2 = 255;
             if (IP_2_TB.Text != "")
             {
-                if (int.Parse(IP_2_TB.Text) < num || int.Parse(IP_2_TB.Text) > num2)
+                if (!int.TryParse(IP_2_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     IP_2_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -239,7 +240,7 @@ namespace AR_Tool
             int num2 = 255;
             if (IP_3_TB.Text != "")
             {
-                if (int.Parse(IP_3_TB.Text) < num || int.Parse(IP_3_TB.Text) > num2)
+                if (!int.TryParse(IP_3_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     IP_3_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -278,7 +279,7 @@ namespace AR_Tool
             int num2 = 255;
             if (IP_4_TB.Text != "")
             {
-                if (int.Parse(IP_4_TB.Text) < num || int.Parse(IP_4_TB.Text) > num2)
+                if (!int.TryParse(IP_4_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     IP_4_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -317,7 +318,7 @@ namespace AR_Tool
             int num2 = 255;
             if (MK_1_TB.Text != "")
             {
-                if (int.Parse(MK_1_TB.Text) < num || int.Parse(MK_1_TB.Text) > num2)
+                if (!int.TryParse(MK_1_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     MK_1_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -356,7 +357,7 @@ namespace AR_Tool
             int num2 = 255;
             if (MK_2_TB.Text != "")
             {
-                if (int.Parse(MK_2_TB.Text) < num || int.Parse(MK_2_TB.Text) > num2)
+                if (!int.TryParse(MK_2_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     MK_2_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -395,7 +396,7 @@ namespace AR_Tool
             int num2 = 255;
             if (MK_3_TB.Text != "")
             {
-                if (int.Parse(MK_3_TB.Text) < num || int.Parse(MK_3_TB.Text) > num2)
+                if (!int.TryParse(MK_3_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     MK_3_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -434,7 +435,7 @@ namespace AR_Tool
             int num2 = 255;
             if (MK_4_TB.Text != "")
             {
-                if (int.Parse(MK_4_TB.Text) < num || int.Parse(MK_4_TB.Text) > num2)
+                if (!int.TryParse(MK_4_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     MK_4_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -473,7 +474,7 @@ namespace AR_Tool
             int num2 = 255;
             if (GW_1_TB.Text != "")
             {
-                if (int.Parse(GW_1_TB.Text) < num || int.Parse(GW_1_TB.Text) > num2)
+                if (!int.TryParse(GW_1_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     GW_1_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -512,7 +513,7 @@ namespace AR_Tool
             int num2 = 255;
             if (GW_2_TB.Text != "")
             {
-                if (int.Parse(GW_2_TB.Text) < num || int.Parse(GW_2_TB.Text) > num2)
+                if (!int.TryParse(GW_2_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     GW_2_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -551,7 +552,7 @@ namespace AR_Tool
             int num2 = 255;
             if (GW_3_TB.Text != "")
             {
-                if (int.Parse(GW_3_TB.Text) < num || int.Parse(GW_3_TB.Text) > num2)
+                if (!int.TryParse(GW_3_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     GW_3_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -590,7 +591,7 @@ namespace AR_Tool
             int num2 = 255;
             if (GW_4_TB.Text != "")
             {
-                if (int.Parse(GW_4_TB.Text) < num || int.Parse(GW_4_TB.Text) > num2)
+                if (!int.TryParse(GW_4_TB.Text, out int num3) || num3 < num || num3 > num2)
                 {
                     GW_4_TB.Text = num.ToString();
                     MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
@@ -656,9 +657,8 @@ namespace AR_Tool
             setting.Name = Name_LB.Text;
             setting.Alias = Alias_TB.Text;
             // Convert.ToByte succeeds here because OK_BTN_Click refuses any empty octet field, and
-            // the TextChanged handlers reset any value above 255 to 0 and KeyPress admits only
-            // digits and control keys. Calling this without a confirmed dialog can still meet an
-            // empty field and throw.
+            // the TextChanged handlers reset any value above 255 or not a number to 0. Calling this
+            // without a confirmed dialog can still meet an empty field and throw.
             setting.ipaddr[0] = Convert.ToByte(IP_1_TB.Text);
             setting.ipaddr[1] = Convert.ToByte(IP_2_TB.Text);
             setting.ipaddr[2] = Convert.ToByte(IP_3_TB.Text);

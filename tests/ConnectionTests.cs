@@ -77,10 +77,16 @@ namespace AR_Tool.Tests
                 PickLo(app);
                 app.Click("Usearch_BTN");
                 Assert.True(app.WaitFor(() => Rows(app) == 1, 5));
+                bool filled = false;
                 app.Dialog = f =>
                 {
                     if (!(f is NetworkSetting)) return false;
+                    if (filled) return true; // the Range boxes below are answered while it waits
+                    filled = true;
                     f.Controls.Find("Alias_TB", true)[0].Text = "Bench";
+                    // pasted text that is too long or not digits is out of range, not a crash
+                    f.Controls.Find("IP_3_TB", true)[0].Text = "12345678901";
+                    f.Controls.Find("MK_4_TB", true)[0].Text = "1x";
                     f.Controls.Find("IP_4_TB", true)[0].Text = "9";
                     f.Controls.Find("GW_4_TB", true)[0].Text = "254";
                     ((Button)f.Controls.Find("OK_BTN", true)[0]).PerformClick();
@@ -90,7 +96,7 @@ namespace AR_Tool.Tests
                 Assert.Equal(new[] { "AR-0001", "Bench", "127.0.0.9", "255.0.0.0", "127.0.0.254", "00:11:22:33:44:55" }, Row(app, 0));
                 Assert.Equal("127.0.0.9", dev.Ip.ToString());
                 Assert.Equal("Bench", dev.Alias);
-                Assert.Empty(app.Messages);
+                Assert.Equal(new[] { ": Range: 0~255", ": Range: 0~255" }, app.Messages);
             }
         }
 
