@@ -102,7 +102,7 @@ namespace AR_Tool
 
 
         /// <summary>
-        /// The index argument is not used by the shown code. The module is kept by reference so the
+        /// The index argument is not used. The module is kept by reference so the
         /// fields can be filled from it; WriteSetting writes into whatever module the caller
         /// passes.
         /// </summary>
@@ -144,18 +144,18 @@ namespace AR_Tool
             // Every octet field uses the same 0 to 255 bounds as a byte; the handlers for IP, mask
             // and gateway differ only in which text box they read, so a change to the range or
             // reset value has to be made in all twelve.
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (IP_1_TB.Text != "")
             {
                 // An out-of-range or unreadable value (pasted text that is too long or not digits)
                 // is replaced with the lower bound 0 before the message box is shown; setting Text
                 // raises this handler again, which then sees "0", stays in range and clears the
                 // error flag.
-                if (!int.TryParse(IP_1_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(IP_1_TB.Text, out int value) || value < min || value > max)
                 {
-                    IP_1_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    IP_1_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -197,14 +197,14 @@ namespace AR_Tool
 
         private void IP_2_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (IP_2_TB.Text != "")
             {
-                if (!int.TryParse(IP_2_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(IP_2_TB.Text, out int value) || value < min || value > max)
                 {
-                    IP_2_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    IP_2_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -236,14 +236,14 @@ namespace AR_Tool
 
         private void IP_3_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (IP_3_TB.Text != "")
             {
-                if (!int.TryParse(IP_3_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(IP_3_TB.Text, out int value) || value < min || value > max)
                 {
-                    IP_3_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    IP_3_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -275,14 +275,14 @@ namespace AR_Tool
 
         private void IP_4_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (IP_4_TB.Text != "")
             {
-                if (!int.TryParse(IP_4_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(IP_4_TB.Text, out int value) || value < min || value > max)
                 {
-                    IP_4_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    IP_4_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -314,14 +314,14 @@ namespace AR_Tool
 
         private void MK_1_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (MK_1_TB.Text != "")
             {
-                if (!int.TryParse(MK_1_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(MK_1_TB.Text, out int value) || value < min || value > max)
                 {
-                    MK_1_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    MK_1_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -353,14 +353,14 @@ namespace AR_Tool
 
         private void MK_2_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (MK_2_TB.Text != "")
             {
-                if (!int.TryParse(MK_2_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(MK_2_TB.Text, out int value) || value < min || value > max)
                 {
-                    MK_2_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    MK_2_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -392,14 +392,14 @@ namespace AR_Tool
 
         private void MK_3_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (MK_3_TB.Text != "")
             {
-                if (!int.TryParse(MK_3_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(MK_3_TB.Text, out int value) || value < min || value > max)
                 {
-                    MK_3_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    MK_3_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -431,14 +431,14 @@ namespace AR_Tool
 
         private void MK_4_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (MK_4_TB.Text != "")
             {
-                if (!int.TryParse(MK_4_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(MK_4_TB.Text, out int value) || value < min || value > max)
                 {
-                    MK_4_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    MK_4_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -470,14 +470,14 @@ namespace AR_Tool
 
         private void GW_1_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (GW_1_TB.Text != "")
             {
-                if (!int.TryParse(GW_1_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(GW_1_TB.Text, out int value) || value < min || value > max)
                 {
-                    GW_1_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    GW_1_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -509,14 +509,14 @@ namespace AR_Tool
 
         private void GW_2_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (GW_2_TB.Text != "")
             {
-                if (!int.TryParse(GW_2_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(GW_2_TB.Text, out int value) || value < min || value > max)
                 {
-                    GW_2_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    GW_2_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -548,14 +548,14 @@ namespace AR_Tool
 
         private void GW_3_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (GW_3_TB.Text != "")
             {
-                if (!int.TryParse(GW_3_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(GW_3_TB.Text, out int value) || value < min || value > max)
                 {
-                    GW_3_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    GW_3_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
@@ -587,14 +587,14 @@ namespace AR_Tool
 
         private void GW_4_TB_TextChanged(object sender, EventArgs e)
         {
-            int num = 0;
-            int num2 = 255;
+            int min = 0;
+            int max = 255;
             if (GW_4_TB.Text != "")
             {
-                if (!int.TryParse(GW_4_TB.Text, out int num3) || num3 < num || num3 > num2)
+                if (!int.TryParse(GW_4_TB.Text, out int value) || value < min || value > max)
                 {
-                    GW_4_TB.Text = num.ToString();
-                    MessageBox.Show("Range: " + num.ToString() + "~" + num2.ToString());
+                    GW_4_TB.Text = min.ToString();
+                    MessageBox.Show("Range: " + min.ToString() + "~" + max.ToString());
                 }
                 else
                 {
