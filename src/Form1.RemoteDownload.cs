@@ -393,7 +393,7 @@ namespace AR_Tool
                         // shows 25.00 %.
                         uint prepare_len = (uint)((sbuf[1]<<24 & 0xFF000000) | (sbuf[2]<<16 & 0x00FF0000) | 
                                                   (sbuf[3] << 8 & 0x0000FF00) | (sbuf[4] & 0x000000FF));
-                        double per_long = (double)(prepare_len*100.0 / RDL.Size);
+                        double per_long = prepare_len * 100.0 / RDL.Size;
                         switch (dot_cnt)//動態%數
                         {
                             case 0: Set_RDL_UI("Preparing Data (" + per_long.ToString("F2") + " %)");
@@ -443,7 +443,7 @@ namespace AR_Tool
                 
                 RDL.uClient = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);                
                 RDL.uClient.Bind(RDL.uIPEnd);
-                RDL.uIP = (EndPoint)RDL.uIPEnd;
+                RDL.uIP = RDL.uIPEnd;
                 // A silent module makes ReceiveFrom throw after 3 s; the worker treats that as a
                 // finished round with missing chunks, which starts the retry path.
                 RDL.uClient.ReceiveTimeout = 3000;
@@ -595,7 +595,7 @@ namespace AR_Tool
                         BufferIdx = (uint)((Buffer[0] << 24 & 0xFF000000) | (Buffer[1] << 16 & 0x00FF0000) |
                                             (Buffer[2] << 8 & 0x0000FF00) | (Buffer[3] & 0x000000FF));
                         if (recv < g_indexlen || BufferIdx >= RDL.RecvIdxList.Length ||
-                            (long)BufferIdx * g_datalen + (recv - g_indexlen) > RDL.databuffer.Length)
+                            BufferIdx * g_datalen + (recv - g_indexlen) > RDL.databuffer.Length)
                             continue; //index or length outside the current file, ignore this packet
                         RDL.RecvIdxList[BufferIdx] = true;
                         Array.Copy(Buffer, g_indexlen, RDL.databuffer, BufferIdx * g_datalen, recv - g_indexlen);
