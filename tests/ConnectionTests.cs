@@ -7,7 +7,7 @@ using Xunit;
 
 namespace AR_Tool.Tests
 {
-    /// <summary>Issue 4 (search, network setting, connection, watch, clock) and issue 9 (System Log, tab switch).</summary>
+    /// <summary>Search, network setting, connection, its watch and the clock; the System Log and the tab switch.</summary>
     public class ConnectionTests
     {
         static string[] Row(App app, int r)
